@@ -1,0 +1,192 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Linq;
+using System.Windows.Forms.DataVisualization.Charting;
+using System.IO;
+
+namespace RenbeDex
+{
+    /// <summary>
+    /// This static class provides helper methods for dealing with retriving and loading cChart data and other shared functions for
+    /// converting data.
+    /// </summary>
+    public static class cChartDataHelper
+    {
+        /// <summary>
+        /// Scans every csv below the current directory. Paths are lowercased and made relative to
+        /// it, giving the scenario name. A file directly in that directory is named "root".
+        /// </summary>
+        public static Dictionary<emLoadScenType, List<cChartDataScenarioLoadAtts>> getScenariosToLoad()
+        {
+            string s0 = Directory.GetCurrentDirectory().ToLower();
+            string[] arrCsvFN = System.IO.Directory.GetFiles(s0, "*.csv", SearchOption.AllDirectories);
+            Dictionary<emLoadScenType, List<cChartDataScenarioLoadAtts>> dictScens = new Dictionary<emLoadScenType, List<cChartDataScenarioLoadAtts>>()
+            {
+                { emLoadScenType.SingleCsv, new List<cChartDataScenarioLoadAtts>() },
+                { emLoadScenType.RegionalMergeCsvBy3, new List<cChartDataScenarioLoadAtts>() },
+                { emLoadScenType.OwnerMergeCsvBy2, new List<cChartDataScenarioLoadAtts>() }
+            };
+
+            string fileName = "clfmgraphics.csv";
+
+            // Check for single csv vs. dual or triple sets
+            foreach (string csvPath in arrCsvFN.Where<string>(x => x.ToLower().Contains(@"\" + fileName)))
+            {
+                string s4 = csvPath.ToLower().Replace(s0 + @"\", "").Replace(@"\" + fileName, "").Replace(fileName, "root");
+                dictScens[emLoadScenType.SingleCsv].Add(new cChartDataScenarioLoadAtts(s4, emLoadScenType.SingleCsv, csvPath));
+            }
+
+            // Produce a list of scenario names and files to read
+            string[] fnRegSet = { fileName.Replace(".csv", "_east.csv"), fileName.Replace(".csv", "_cent.csv"), fileName.Replace(".csv", "_west.csv") };
+            // A regional set counts only when its _cent and _west siblings sit next to the _east
+            // file; otherwise it is silently left out.
+            foreach (string csvPath in arrCsvFN.Where<string>(x => x.ToLower().Contains(@"\" + fnRegSet[0])))
+            {
+                string s2 = csvPath.ToLower().Replace("_east.csv", "_cent.csv");
+                string s3 = csvPath.ToLower().Replace("_east.csv", "_west.csv");
+
+                if (System.IO.File.Exists(s2) && System.IO.File.Exists(s3))
+                {
+
+                    string s4 = csvPath.ToLower().Replace(s0 + @"\", "").Replace(@"\" + fnRegSet[0], "");
+                    dictScens[emLoadScenType.RegionalMergeCsvBy3].Add(new cChartDataScenarioLoadAtts(s4, emLoadScenType.RegionalMergeCsvBy3, new List<string> { csvPath, s2, s3 }));
+                }
+            }
+
+            // Check for owner merge sets
+            string[] fnOwnSet = { fileName.Replace(".csv", "_crn.csv"), fileName.Replace(".csv", "_prv.csv") };
+            // An owner set needs both the _crn and _prv files. The _crn path is the key, and the
+            // set is listed under its folder name.
+            foreach (string csvPath in arrCsvFN.Where<string>(x => x.ToLower().Contains(@"\" + fnOwnSet[0])))
+            {
+                string s2 = csvPath.ToLower().Replace("_crn.csv", "_prv.csv");
+
+                if (System.IO.File.Exists(s2))
+                {
+                    string s4 = csvPath.ToLower().Replace(s0 + @"\", "").Replace(@"\" + fnOwnSet[0], "");
+                    dictScens[emLoadScenType.OwnerMergeCsvBy2].Add(new cChartDataScenarioLoadAtts(s4, emLoadScenType.OwnerMergeCsvBy2, new List<string> { csvPath, s2 }));
+                }
+            }
+
+            return dictScens;
+        }
+
+        /// <summary>
+        /// Loads all files of a scenario into one collection keyed by Name. For merged sets, a row
+        /// repeated across files is added into the first row's values. Within one file, repeats are
+        /// logged and skipped.
+        /// </summary>
+        public static cChartDataCollection loadData(cChartDataScenarioLoadAtts cLoadAtts)
+        {
+            cChartDataCollection retChartData = new cChartDataCollection(cLoadAtts);
+            string gCsv0Path = cLoadAtts.GetCsv(0);
+            string gCsv1Path = cLoadAtts.GetCsv(1);
+            string gCsv2Path = cLoadAtts.GetCsv(2);
+
+            int start = -1;
+            int end = -1;
+
+            bool isRegMerg = cLoadAtts.isRegMerg; // Declare as boolean, pull it out of the scenAtts so we do not need to look it up for each record. [Performance]
+            bool isOwnMerg = cLoadAtts.isOwnMerg; // Declare as boolean, pull it out of the scenAtts so we do not need to look it up for each record. [Performance]
+
+            // The observed EU and MU theme lists are rebuilt on every load.
+            cLoadAtts.Th1EuObs = new List<string>();
+            cLoadAtts.Th2MuObs = new List<string>();
+
+            foreach (FileInfo fi in cLoadAtts.CsvPaths)
+            {
+                // The Owner and Regional merge nomenclature is hardcoded here.
+                string TZName = isRegMerg ? fi.Name.Substring(fi.Name.Length - 8, 4).ToLower() : "";
+                string OwnName = isOwnMerg ? fi.Name.Substring(fi.Name.Length - 7, 3).ToLower() : "";
+                List<string> usedNames = new List<string>();
+
+                List<string> lrCsvSet = File.ReadAllLines(fi.FullName).ToList<string>();
+                for (int i = 0; i < lrCsvSet.Count; i++)
+                {
+                    string s1 = lrCsvSet[i].Trim();
+                    // The header row sets the period range from the third field and the last
+                    // field.
+                    if (s1.StartsWith("\"Output\""))
+                    {
+                        string[] sa = s1.Split(',');
+                        start = int.Parse(sa[2].Replace("Period", ""));
+                        end = int.Parse(sa[sa.Length - 1].Replace("Period", ""));  // Use array length so we don't read the "flow" in row header when there are multiple flow groups in the csv
+                    }
+                    else
+                    if (s1.Length > 0 && !s1.StartsWith(";"))
+                    {
+                        cChartData newMember = new cChartData(retChartData, s1);
+                        // MU-theme rows are kept only for base MUs; parent totals come from
+                        // buildMuTotals. A code that is not a base MU maps to NULL, so MUdict must
+                        // hold a NULL entry.
+                        if(((newMember.ThemeNumber != "_Th2")) ||
+                           ((newMember.ThemeNumber == "_Th2") && (cWkOuputFilterLib.MUdict[newMember.GetTheme2AsMuCode()].IsBase)))
+                        {
+                            if(usedNames.Contains(newMember.Name)) // produce a debug error message to see the duplication of outputs.
+                            {
+                                Debug.WriteLine(String.Format("Duplicate output name[{0}] found at line:{1} in file{2}",
+                                                              newMember.Name, i, fi.FullName));
+                            }
+                            else
+                            if (!retChartData.ContainsKey(newMember.Name))
+                            {
+                                usedNames.Add(newMember.Name);
+                                retChartData.Add(newMember.Name, newMember);
+                                if (newMember.ThemeNumber == "_Th1" && !cLoadAtts.Th1EuObs.Contains(newMember.ThemeCode))
+                                    cLoadAtts.Th1EuObs.Add(newMember.ThemeCode);
+                                else if (newMember.ThemeNumber == "_Th2" && !cLoadAtts.Th2MuObs.Contains(newMember.ThemeCode))
+                                    cLoadAtts.Th2MuObs.Add(newMember.ThemeCode);
+                                if (newMember.ThemeNumber == "_Th2")
+                                {
+                                    buildMuTotals(retChartData, newMember);
+                                }
+                            }
+                            else
+                            {
+                                // A repeated row is added into the existing series and also pushed
+                                // again into the parent MU totals.
+                                retChartData[newMember.Name].AddData(newMember.Data);
+                                if (newMember.ThemeNumber == "_Th2")
+                                {
+                                    buildMuTotals(retChartData, newMember);
+                                }
+                            }
+                        }
+                    }
+                }
+            }
+            return retChartData;
+        }
+
+        /// <summary>
+        /// Walks up the MU hierarchy. At each level it creates a parent total for every parent of
+        /// the current MU, or attaches this row as a child of an existing one. The climb follows
+        /// only the first parent. It stops when an MU has no parent.
+        /// </summary>
+        private static void buildMuTotals(cChartDataCollection cdc, cChartData da)
+        {
+            cWkOuputFilterLib.pcWkMUs curMU = cWkOuputFilterLib.MUdict[da.GetTheme2AsMuCode()];
+            while (curMU.HasParent)
+            {
+                foreach (emWkMUs parentMU in curMU.Parents)
+                {
+                    // The first clone for a parent holds this row as its only child. Later rows
+                    // are attached through AddChildData.
+                    cChartData newMember = da.Clone(false, da, parentMU);
+                    if (!cdc.ContainsKey(newMember.Name))
+                    {
+                        cdc.Add(newMember.Name, newMember);
+                        if (newMember.ThemeNumber == "_Th2" && !cdc.ScenAtts.Th2MuObs.Contains(newMember.ThemeCode))
+                            cdc.ScenAtts.Th2MuObs.Add(newMember.ThemeCode);
+                    }
+                    else
+                    {
+                        cdc[newMember.Name].AddChildData(da);
+                    }
+                }
+                curMU = cWkOuputFilterLib.MUdict[curMU.Parents.First()];
+            }
+        }
+    }
+}
