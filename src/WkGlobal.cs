@@ -168,6 +168,52 @@ namespace RenbeDex {
     }
 
     /// <summary>
+    /// Management units in the order of cWkOuputFilterLib.MUdict, which lists their rollups; C is
+    /// a unit the filter summary leaves out like NULL.
+    /// </summary>
+    public enum emWkMUs {
+        MUALL,
+        EASTALL,
+        CENTALL,
+        WESTALL,
+        CRNALL,
+        PRVALL,
+        PINALL,
+        PNIALL,
+        CRNEAST,
+        CRNCENT,
+        CRNWEST,
+        PRVEAST,
+        PRVCENT,
+        PRVWEST,
+        CRNLICPHP,
+        CRNUNLICE,
+        CRNAILEST,
+        CRNLICNPL,
+        CRNUNLICC,
+        CRNAILBRV,
+        CRNAILSTC,
+        CRNLICMCF,
+        CRNUNLICW,
+        INDE,
+        INDC,
+        INDW,
+        PRVE,
+        PRVC,
+        PRVW,
+        C,
+        NULL
+    }
+
+    /// <summary>
+    /// Ecological units: NDRALL, the total over all of them, and NULL for no EU filter.
+    /// </summary>
+    public enum emWkEUs {
+        NDRALL,
+        NULL
+    }
+
+    /// <summary>
     /// NULL comes last, so default(emPNVs) is AAFP.
     /// </summary>
     public enum emPNVs {

@@ -82,7 +82,7 @@ namespace RenbeDex
             PnvCode = emPNVs.NULL;
             foreach (emPNVs pv in Enum.GetValues(typeof(emPNVs)))
             {
-                if (NameBase.ToString().Contains("pnv" + pv.ToString()))
+                if (NameBase.ToString().Contains(pv.ToString()))
                     PnvCode = pv;
             }
 
@@ -194,7 +194,7 @@ namespace RenbeDex
         /// </summary>
         private List<double> getDataWeighted(string aggThemeCode)
         {
-            if (OutBase.AggOutputWeight != emWkOutputBaseAggWeight.NONE)
+            if (OutBase.AggOutputWeight != emWkOutputBase.NULL)
             {
                 if (ParentChtDataColl.ContainsKey(OutBase.AggOutputWeight.ToString() + (ThemeCode == "" ? "" : "(" + ThemeCode + ")")))
                 {

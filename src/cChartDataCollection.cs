@@ -21,7 +21,7 @@ namespace RenbeDex
         public cChartDataCollection(cChartDataScenarioLoadAtts loadAtts) : base(StringComparer.InvariantCultureIgnoreCase) {
             this.ScenAtts = loadAtts;
             // Holds at most ten built chart pages, keyed by the string from GetChartPageKey.
-            this.RecentChartPageCache = new cHashSetLimited<string, TableLayoutPanel>(maxLimit: 10);
+            this.RecentChartPageCache = new cHashSetLimited<string, TableLayoutPanel>(limit: 10);
         }
 
         /// <summary>
@@ -261,10 +261,10 @@ namespace RenbeDex
 
         /// <summary>
         /// Harvest volume series for one species and product in one unit. The output name is built
-        /// from a template. For example, with product NONE the key part is just the species code.
+        /// from a template. For example, with product ALL the key part is just the species code.
         /// </summary>
         public string CustomDataCopyHarvest(emSpeciesGroupCodes spp, emSpeciesProductGroupCodes prd, emWkMUs mu) {
-            var cKey = spp.ToString() + (prd == emSpeciesProductGroupCodes.NONE ? "" : "pr" + prd.ToString()); //the working cKeyelement
+            var cKey = spp.ToString() + (prd == emSpeciesProductGroupCodes.ALL ? "" : "pr" + prd.ToString()); //the working cKeyelement
             // GetOutputEnumFromString receives the template with "_sppprd_" replaced, so the
             // resulting name must exist in the output library.
             emWkOutputBase hv = cWkOutputBaseLibHelper.GetOutputEnumFromString("oacHVv_sppprd_byMUsf".Replace("_sppprd_", cKey));

@@ -28,12 +28,14 @@ namespace RenbeDex
                 { emLoadScenType.OwnerMergeCsvBy2, new List<cChartDataScenarioLoadAtts>() }
             };
 
-            string fileName = "clfmgraphics.csv";
+            string fileName = "daldevelgraphics.csv";
+            // GetFiles gives paths with the platform's separator.
+            string sep = Path.DirectorySeparatorChar.ToString();
 
             // Check for single csv vs. dual or triple sets
-            foreach (string csvPath in arrCsvFN.Where<string>(x => x.ToLower().Contains(@"\" + fileName)))
+            foreach (string csvPath in arrCsvFN.Where<string>(x => x.ToLower().Contains(sep + fileName)))
             {
-                string s4 = csvPath.ToLower().Replace(s0 + @"\", "").Replace(@"\" + fileName, "").Replace(fileName, "root");
+                string s4 = csvPath.ToLower().Replace(s0 + sep, "").Replace(sep + fileName, "").Replace(fileName, "root");
                 dictScens[emLoadScenType.SingleCsv].Add(new cChartDataScenarioLoadAtts(s4, emLoadScenType.SingleCsv, csvPath));
             }
 
@@ -41,7 +43,7 @@ namespace RenbeDex
             string[] fnRegSet = { fileName.Replace(".csv", "_east.csv"), fileName.Replace(".csv", "_cent.csv"), fileName.Replace(".csv", "_west.csv") };
             // A regional set counts only when its _cent and _west siblings sit next to the _east
             // file; otherwise it is silently left out.
-            foreach (string csvPath in arrCsvFN.Where<string>(x => x.ToLower().Contains(@"\" + fnRegSet[0])))
+            foreach (string csvPath in arrCsvFN.Where<string>(x => x.ToLower().Contains(sep + fnRegSet[0])))
             {
                 string s2 = csvPath.ToLower().Replace("_east.csv", "_cent.csv");
                 string s3 = csvPath.ToLower().Replace("_east.csv", "_west.csv");
@@ -49,7 +51,7 @@ namespace RenbeDex
                 if (System.IO.File.Exists(s2) && System.IO.File.Exists(s3))
                 {
 
-                    string s4 = csvPath.ToLower().Replace(s0 + @"\", "").Replace(@"\" + fnRegSet[0], "");
+                    string s4 = csvPath.ToLower().Replace(s0 + sep, "").Replace(sep + fnRegSet[0], "");
                     dictScens[emLoadScenType.RegionalMergeCsvBy3].Add(new cChartDataScenarioLoadAtts(s4, emLoadScenType.RegionalMergeCsvBy3, new List<string> { csvPath, s2, s3 }));
                 }
             }
@@ -58,13 +60,13 @@ namespace RenbeDex
             string[] fnOwnSet = { fileName.Replace(".csv", "_crn.csv"), fileName.Replace(".csv", "_prv.csv") };
             // An owner set needs both the _crn and _prv files. The _crn path is the key, and the
             // set is listed under its folder name.
-            foreach (string csvPath in arrCsvFN.Where<string>(x => x.ToLower().Contains(@"\" + fnOwnSet[0])))
+            foreach (string csvPath in arrCsvFN.Where<string>(x => x.ToLower().Contains(sep + fnOwnSet[0])))
             {
                 string s2 = csvPath.ToLower().Replace("_crn.csv", "_prv.csv");
 
                 if (System.IO.File.Exists(s2))
                 {
-                    string s4 = csvPath.ToLower().Replace(s0 + @"\", "").Replace(@"\" + fnOwnSet[0], "");
+                    string s4 = csvPath.ToLower().Replace(s0 + sep, "").Replace(sep + fnOwnSet[0], "");
                     dictScens[emLoadScenType.OwnerMergeCsvBy2].Add(new cChartDataScenarioLoadAtts(s4, emLoadScenType.OwnerMergeCsvBy2, new List<string> { csvPath, s2 }));
                 }
             }

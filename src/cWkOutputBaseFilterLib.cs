@@ -118,13 +118,14 @@ namespace RenbeDex
         }
 
         /// <summary>
-        /// Matches PNV names with a "pnv" prefix; only the first matching PNV is removed.
+        /// Matches the bare PNV code, as cWkOutputLib_PNV writes it into names (oELChaAAFPmadrL);
+        /// only the first matching PNV is removed.
         /// </summary>
         public static string RemovePnv(string iName)
         {
             foreach (string pnv in PNVs())
             {
-                if (iName.Contains("pnv"+pnv)) return iName.Replace("pnv" + pnv, "");
+                if (iName.Contains(pnv)) return iName.Replace(pnv, "");
             }
             return iName;
         }

@@ -186,13 +186,13 @@ namespace RenbeDex {
                             // is in the enum yet, because this list is the source of the enum
                             // text. Only the name matters here, so the other fields are left
                             // empty.
-                            theOpList.Add(new cWkOutputBase(outputEnum: emWkOutputBase.Unknown,
-                                                            name: theOPName,
-                                                            category: "",
-                                                            object_classifier: "",
-                                                            unit_measure: "",
-                                                            defaultAggregationRule: emWkOutputBaseAggRule.SimpleSum,
-                                                            Complement: emWkOutputBase.NULL)
+                            theOpList.Add(new cWkOutputBase(ename: emWkOutputBase.Unknown,
+                                                            desc: theOPName,
+                                                            leg: "",
+                                                            legShort: "",
+                                                            units: "",
+                                                            aggRule: emWkOutputBaseAggRule.SimpleSum,
+                                                            aggOutputWeight: emWkOutputBase.NULL)
                             );
                         } else {
                             emWkOutputBase newOPType;
@@ -201,13 +201,13 @@ namespace RenbeDex {
                             // skipped silently, so a new combination appears only after the enum
                             // text from GetEnumDef has been pasted in. The parse ignores case.
                             if (System.Enum.TryParse(theOPName, true, out newOPType)) {
-                                theOpList.Add(new cWkOutputBase(outputEnum: newOPType,
-                                    name: Category + " - " + carbonCar + (t.Name == "NULL" ? "" : " from " + t.Description) + " " + UnitsDescription,
-                                    category: (t.Name == "NULL" ? "" : t.Name + "-") + "Biomass-" + carbonCar,
-                                    object_classifier: carbonCar,
-                                    unit_measure: UnitsDescription,
-                                    defaultAggregationRule: emWkOutputBaseAggRule.SimpleSum,
-                                    Complement: emWkOutputBase.NULL)
+                                theOpList.Add(new cWkOutputBase(ename: newOPType,
+                                    desc: Category + " - " + carbonCar + (t.Name == "NULL" ? "" : " from " + t.Description) + " " + UnitsDescription,
+                                    leg: (t.Name == "NULL" ? "" : t.Name + "-") + "Biomass-" + carbonCar,
+                                    legShort: carbonCar,
+                                    units: UnitsDescription,
+                                    aggRule: emWkOutputBaseAggRule.SimpleSum,
+                                    aggOutputWeight: emWkOutputBase.NULL)
                                 );
                             }
                         }
@@ -242,24 +242,24 @@ namespace RenbeDex {
                             .Replace("[hp]", product)
                             .Replace("[tz]", (t.Name == "NULL") ? "" : "t" + t.Name);
                         if (buildEnum) {
-                            theOpList.Add(new cWkOutputBase(outputEnum: emWkOutputBase.Unknown,
-                                                            name: theOPName,
-                                                            category: "",
-                                                            object_classifier: "",
-                                                            unit_measure: "",
-                                                            defaultAggregationRule: emWkOutputBaseAggRule.SimpleSum,
-                                                            Complement: emWkOutputBase.NULL)
+                            theOpList.Add(new cWkOutputBase(ename: emWkOutputBase.Unknown,
+                                                            desc: theOPName,
+                                                            leg: "",
+                                                            legShort: "",
+                                                            units: "",
+                                                            aggRule: emWkOutputBaseAggRule.SimpleSum,
+                                                            aggOutputWeight: emWkOutputBase.NULL)
                             );
                         } else {
                             emWkOutputBase newOPType;
                             if (System.Enum.TryParse(theOPName, true, out newOPType)) {
-                                theOpList.Add(new cWkOutputBase(outputEnum: newOPType,
-                                    name: Category + " - " + product + (t.Name == "NULL" ? "" : " from " + t.Description) + " " + UnitsDescription,
-                                    category: (t.Name == "NULL" ? "" : t.Name + "-") + "Biomass-" + product,
-                                    object_classifier: product,
-                                    unit_measure: UnitsDescription,
-                                    defaultAggregationRule: emWkOutputBaseAggRule.SimpleSum,
-                                    Complement: emWkOutputBase.NULL)
+                                theOpList.Add(new cWkOutputBase(ename: newOPType,
+                                    desc: Category + " - " + product + (t.Name == "NULL" ? "" : " from " + t.Description) + " " + UnitsDescription,
+                                    leg: (t.Name == "NULL" ? "" : t.Name + "-") + "Biomass-" + product,
+                                    legShort: product,
+                                    units: UnitsDescription,
+                                    aggRule: emWkOutputBaseAggRule.SimpleSum,
+                                    aggOutputWeight: emWkOutputBase.NULL)
                                 );
                             }
                         }
@@ -300,24 +300,24 @@ namespace RenbeDex {
                                 .Replace("[fx]", flux)
                                 .Replace("[tz]", (t.Name == "NULL") ? "" : "t" + t.Name);
                             if (buildEnum) {
-                                theOpList.Add(new cWkOutputBase(outputEnum: emWkOutputBase.Unknown,
-                                                                name: theOPName,
-                                                                category: "",
-                                                                object_classifier: "",
-                                                                unit_measure: "",
-                                                                defaultAggregationRule: emWkOutputBaseAggRule.SimpleSum,
-                                                                Complement: emWkOutputBase.NULL)
+                                theOpList.Add(new cWkOutputBase(ename: emWkOutputBase.Unknown,
+                                                                desc: theOPName,
+                                                                leg: "",
+                                                                legShort: "",
+                                                                units: "",
+                                                                aggRule: emWkOutputBaseAggRule.SimpleSum,
+                                                                aggOutputWeight: emWkOutputBase.NULL)
                                 );
                             } else {
                                 emWkOutputBase newOPType;
                                 if (System.Enum.TryParse(theOPName, true, out newOPType)) {
-                                    theOpList.Add(new cWkOutputBase(outputEnum: newOPType,
-                                        name: Category + " - " + classifier + flux + (t.Name == "NULL" ? "" : " from " + t.Description) + " " + UnitsDescription,
-                                        category: (t.Name == "NULL" ? "" : t.Name + "-") + "Biomass-" + classifier + flux,
-                                        object_classifier: classifier,
-                                        unit_measure: UnitsDescription,
-                                        defaultAggregationRule: emWkOutputBaseAggRule.SimpleSum,
-                                        Complement: emWkOutputBase.NULL)
+                                    theOpList.Add(new cWkOutputBase(ename: newOPType,
+                                        desc: Category + " - " + classifier + flux + (t.Name == "NULL" ? "" : " from " + t.Description) + " " + UnitsDescription,
+                                        leg: (t.Name == "NULL" ? "" : t.Name + "-") + "Biomass-" + classifier + flux,
+                                        legShort: classifier,
+                                        units: UnitsDescription,
+                                        aggRule: emWkOutputBaseAggRule.SimpleSum,
+                                        aggOutputWeight: emWkOutputBase.NULL)
                                     );
                                 }
                             }
@@ -427,24 +427,24 @@ namespace RenbeDex {
                                     .Replace("[cc]", cc)
                                     .Replace("[tz]", (t.Name == "NULL") ? "" : "t" + t.Name);
                                 if (buildEnum) {
-                                    theOpList.Add(new cWkOutputBase(outputEnum: emWkOutputBase.Unknown,
-                                                                    name: theOPName,
-                                                                    category: "",
-                                                                    object_classifier: "",
-                                                                    unit_measure: "",
-                                                                    defaultAggregationRule: emWkOutputBaseAggRule.SimpleSum,
-                                                                    Complement: emWkOutputBase.NULL)
+                                    theOpList.Add(new cWkOutputBase(ename: emWkOutputBase.Unknown,
+                                                                    desc: theOPName,
+                                                                    leg: "",
+                                                                    legShort: "",
+                                                                    units: "",
+                                                                    aggRule: emWkOutputBaseAggRule.SimpleSum,
+                                                                    aggOutputWeight: emWkOutputBase.NULL)
                                     );
                                 } else {
                                     emWkOutputBase newOPType;
                                     if (System.Enum.TryParse(theOPName, true, out newOPType)) {
-                                        theOpList.Add(new cWkOutputBase(outputEnum: newOPType,
-                                            name: Category + " - " + cc + (li == "NULL" ? "" : li + "-") + (t.Name == "NULL" ? "" : " from " + t.Description) + (lb == "NULL" ? "" : lb + "-") + (er == "NULL" ? "" : er + "-") + " " + UnitsDescription,
-                                            category: (t.Name == "NULL" ? "" : t.Name + "-") + (lb == "NULL" ? "" : lb + "-") + (er == "NULL" ? "" : er + "-") + (li == "NULL" ? "" : li + "-") + "CCV-" + cc,
-                                            object_classifier: cc,
-                                            unit_measure: UnitsDescription,
-                                            defaultAggregationRule: emWkOutputBaseAggRule.SimpleSum,
-                                            Complement: emWkOutputBase.NULL)
+                                        theOpList.Add(new cWkOutputBase(ename: newOPType,
+                                            desc: Category + " - " + cc + (li == "NULL" ? "" : li + "-") + (t.Name == "NULL" ? "" : " from " + t.Description) + (lb == "NULL" ? "" : lb + "-") + (er == "NULL" ? "" : er + "-") + " " + UnitsDescription,
+                                            leg: (t.Name == "NULL" ? "" : t.Name + "-") + (lb == "NULL" ? "" : lb + "-") + (er == "NULL" ? "" : er + "-") + (li == "NULL" ? "" : li + "-") + "CCV-" + cc,
+                                            legShort: cc,
+                                            units: UnitsDescription,
+                                            aggRule: emWkOutputBaseAggRule.SimpleSum,
+                                            aggOutputWeight: emWkOutputBase.NULL)
                                         );
                                     }
                                 }
@@ -488,24 +488,24 @@ namespace RenbeDex {
                                     .Replace("[cc]", cc)
                                     .Replace("[tz]", (t.Name == "NULL") ? "" : "t" + t.Name);
                                 if (buildEnum) {
-                                    theOpList.Add(new cWkOutputBase(outputEnum: emWkOutputBase.Unknown,
-                                                                    name: theOPName,
-                                                                    category: "",
-                                                                    object_classifier: "",
-                                                                    unit_measure: "",
-                                                                    defaultAggregationRule: emWkOutputBaseAggRule.SimpleSum,
-                                                                    Complement: emWkOutputBase.NULL)
+                                    theOpList.Add(new cWkOutputBase(ename: emWkOutputBase.Unknown,
+                                                                    desc: theOPName,
+                                                                    leg: "",
+                                                                    legShort: "",
+                                                                    units: "",
+                                                                    aggRule: emWkOutputBaseAggRule.SimpleSum,
+                                                                    aggOutputWeight: emWkOutputBase.NULL)
                                     );
                                 } else {
                                     emWkOutputBase newOPType;
                                     if (System.Enum.TryParse(theOPName, true, out newOPType)) {
-                                        theOpList.Add(new cWkOutputBase(outputEnum: newOPType,
-                                            name: Category + " - " + cc + sp + (t.Name == "NULL" ? "" : " from " + t.Description) + (lb == "NULL" ? "" : lb + "-") + (er == "NULL" ? "" : er + "-") + " " + UnitsDescription,
-                                            category: (t.Name == "NULL" ? "" : t.Name + "-") + (lb == "NULL" ? "" : lb + "-") + (er == "NULL" ? "" : er + "-") + "CCV-" + cc + sp,
-                                            object_classifier: cc,
-                                            unit_measure: UnitsDescription,
-                                            defaultAggregationRule: emWkOutputBaseAggRule.SimpleSum,
-                                            Complement: emWkOutputBase.NULL)
+                                        theOpList.Add(new cWkOutputBase(ename: newOPType,
+                                            desc: Category + " - " + cc + sp + (t.Name == "NULL" ? "" : " from " + t.Description) + (lb == "NULL" ? "" : lb + "-") + (er == "NULL" ? "" : er + "-") + " " + UnitsDescription,
+                                            leg: (t.Name == "NULL" ? "" : t.Name + "-") + (lb == "NULL" ? "" : lb + "-") + (er == "NULL" ? "" : er + "-") + "CCV-" + cc + sp,
+                                            legShort: cc,
+                                            units: UnitsDescription,
+                                            aggRule: emWkOutputBaseAggRule.SimpleSum,
+                                            aggOutputWeight: emWkOutputBase.NULL)
                                         );
                                     }
                                 }

@@ -1,4 +1,3 @@
-using DALDEVEL;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -59,13 +58,13 @@ namespace RenbeDex
                         {
                             list.Add(
                                     new cWkOutputBase(
-                                       emWkDataValue: ndx
-                                     , oLabel: $"{label} - {dc}{(tz.Name == "NULL" ? "" : " from " + tz.Description)} {unit}"
-                                     , oDescription: $"{(tz.Name == "NULL" ? "" : tz.Name + "-")}DevCls-{dc}"
-                                     , oLegend: $"{dc}"
-                                     , oUnit: $"{unit}"
-                                     , oCustomAggRule: emWkOutputBaseAggRule.SimpleSum
-                                     , converster: emWkOutputBase.NULL
+                                       ename: ndx
+                                     , desc: $"{label} - {dc}{(tz.Name == "NULL" ? "" : " from " + tz.Description)} {unit}"
+                                     , leg: $"{(tz.Name == "NULL" ? "" : tz.Name + "-")}DevCls-{dc}"
+                                     , legShort: $"{dc}"
+                                     , units: $"{unit}"
+                                     , aggRule: emWkOutputBaseAggRule.SimpleSum
+                                     , aggOutputWeight: emWkOutputBase.NULL
                                     )
                                 );
                         }
@@ -108,13 +107,13 @@ namespace RenbeDex
                         {
                             list.Add(
                                     new cWkOutputBase(
-                                       emWkDataValue: ndx
-                                     , oLabel: $"{label} - {dc}{(tz.Name == "NULL" ? "" : " from " + tz.Description)} {unit}"
-                                     , oDescription: $"{(tz.Name == "NULL" ? "" : tz.Name + "-")}SerCls-{dc}"
-                                     , oLegend: $"{dc}"
-                                     , oUnit: $"{unit}"
-                                     , oCustomAggRule: emWkOutputBaseAggRule.SimpleSum
-                                     , converster: emWkOutputBase.NULL
+                                       ename: ndx
+                                     , desc: $"{label} - {dc}{(tz.Name == "NULL" ? "" : " from " + tz.Description)} {unit}"
+                                     , leg: $"{(tz.Name == "NULL" ? "" : tz.Name + "-")}SerCls-{dc}"
+                                     , legShort: $"{dc}"
+                                     , units: $"{unit}"
+                                     , aggRule: emWkOutputBaseAggRule.SimpleSum
+                                     , aggOutputWeight: emWkOutputBase.NULL
                                     )
                                 );
                         }
@@ -165,13 +164,13 @@ namespace RenbeDex
                         {
                             list.Add(
                                     new cWkOutputBase(
-                                       emWkDataValue: ndx
-                                     , oLabel: $"{label} - {fc}{(tz.Name == "NULL" ? "" : " from " + tz.Description)} {unit}"
-                                     , oDescription: $"{(tz.Name == "NULL" ? "" : tz.Name + "-")}ForComm-{fc}"
-                                     , oLegend: $"{fc}"
-                                     , oUnit: $"{unit}"
-                                     , oCustomAggRule: emWkOutputBaseAggRule.SimpleSum
-                                     , converster: emWkOutputBase.NULL
+                                       ename: ndx
+                                     , desc: $"{label} - {fc}{(tz.Name == "NULL" ? "" : " from " + tz.Description)} {unit}"
+                                     , leg: $"{(tz.Name == "NULL" ? "" : tz.Name + "-")}ForComm-{fc}"
+                                     , legShort: $"{fc}"
+                                     , units: $"{unit}"
+                                     , aggRule: emWkOutputBaseAggRule.SimpleSum
+                                     , aggOutputWeight: emWkOutputBase.NULL
                                     )
                                 );
                         }
@@ -243,13 +242,13 @@ namespace RenbeDex
                             {
                                 list.Add(
                                         new cWkOutputBase(
-                                           emWkDataValue: ndx
-                                         , oLabel: $"{label}{(ac == "NULL" ? "" : " Ageclass:" + ac)}{(st == "NULL" ? "" : " Product:" + st)}{(tz.Name == "NULL" ? "" : " from " + tz.Description)} {unit}"
-                                         , oDescription: $"{(tz.Name == "NULL" ? "" : tz.Name + "-")}Area{(ac == "NULL" ? "" : "-" + ac + "yr")}{(st == "NULL" ? "" : "-" + st)}"
-                                         , oLegend: $"{((ac == "NULL" && st == "NULL") ? "ElcHa" : ((ac == "NULL" ? "" : ac) + (st == "NULL" ? "" : st)))}"
-                                         , oUnit: $"{unit}"
-                                         , oCustomAggRule: emWkOutputBaseAggRule.SimpleSum
-                                         , converster: emWkOutputBase.NULL
+                                           ename: ndx
+                                         , desc: $"{label}{(ac == "NULL" ? "" : " Ageclass:" + ac)}{(st == "NULL" ? "" : " Product:" + st)}{(tz.Name == "NULL" ? "" : " from " + tz.Description)} {unit}"
+                                         , leg: $"{(tz.Name == "NULL" ? "" : tz.Name + "-")}Area{(ac == "NULL" ? "" : "-" + ac + "yr")}{(st == "NULL" ? "" : "-" + st)}"
+                                         , legShort: $"{((ac == "NULL" && st == "NULL") ? "ElcHa" : ((ac == "NULL" ? "" : ac) + (st == "NULL" ? "" : st)))}"
+                                         , units: $"{unit}"
+                                         , aggRule: emWkOutputBaseAggRule.SimpleSum
+                                         , aggOutputWeight: emWkOutputBase.NULL
                                         )
                                     );
                             }
@@ -298,13 +297,13 @@ namespace RenbeDex
                         {
                             list.Add(
                                     new cWkOutputBase(
-                                       emWkDataValue: ndx
-                                     , oLabel: $"{label} by ELC Unit- Treatment:{ac}{(tz.Name == "NULL" ? "" : " from " + tz.Description)}{(sf == "NULL" ? "" : " with Scale Factor")} {unit}"
-                                     , oDescription: $"{(tz.Name == "NULL" ? "" : tz.Name + "-")}{ac}"
-                                     , oLegend: $"{ac}"
-                                     , oUnit: $"{unit}"
-                                     , oCustomAggRule: emWkOutputBaseAggRule.SimpleSum
-                                     , converster: emWkOutputBase.NULL
+                                       ename: ndx
+                                     , desc: $"{label} by ELC Unit- Treatment:{ac}{(tz.Name == "NULL" ? "" : " from " + tz.Description)}{(sf == "NULL" ? "" : " with Scale Factor")} {unit}"
+                                     , leg: $"{(tz.Name == "NULL" ? "" : tz.Name + "-")}{ac}"
+                                     , legShort: $"{ac}"
+                                     , units: $"{unit}"
+                                     , aggRule: emWkOutputBaseAggRule.SimpleSum
+                                     , aggOutputWeight: emWkOutputBase.NULL
                                     )
                                 );
                         }
@@ -347,13 +346,13 @@ namespace RenbeDex
                         {
                             list.Add(
                                     new cWkOutputBase(
-                                       emWkDataValue: ndx
-                                     , oLabel: $"{label} by ELC Unit- Species:{sp}{(tz.Name == "NULL" ? "" : " from " + tz.Description)}{(sf == "NULL" ? "" : " with Scale Factor")} {unit}"
-                                     , oDescription: $"{(tz.Name == "NULL" ? "" : tz.Name + "-")}{sp}"
-                                     , oLegend: $"{sp}"
-                                     , oUnit: $"{unit}"
-                                     , oCustomAggRule: emWkOutputBaseAggRule.SimpleSum
-                                     , converster: emWkOutputBase.NULL
+                                       ename: ndx
+                                     , desc: $"{label} by ELC Unit- Species:{sp}{(tz.Name == "NULL" ? "" : " from " + tz.Description)}{(sf == "NULL" ? "" : " with Scale Factor")} {unit}"
+                                     , leg: $"{(tz.Name == "NULL" ? "" : tz.Name + "-")}{sp}"
+                                     , legShort: $"{sp}"
+                                     , units: $"{unit}"
+                                     , aggRule: emWkOutputBaseAggRule.SimpleSum
+                                     , aggOutputWeight: emWkOutputBase.NULL
                                     )
                                 );
                         }

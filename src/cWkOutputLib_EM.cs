@@ -1,4 +1,3 @@
-using DALDEVEL;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -47,13 +46,13 @@ namespace RenbeDex
                     {
                         returnList.Add(
                                 new cWkOutputBase(
-                                      emWkDataValue: ndx
-                                    , oLabel: $"{label}:{emt}{(tz.Name == "NULL" ? "" : " from " + tz.Description)} {unit}"
-                                    , oDescription: $"{(tz.Name == "NULL" ? "" : tz.Name + "-")}emt{emt}"
-                                    , oLegend: $"emt{emt}"
-                                    , oUnit: $"{unit}"
-                                    , oCustomAggRule: emWkOutputBaseAggRule.SimpleSum
-                                    , converster: emWkOutputBase.NULL
+                                      ename: ndx
+                                    , desc: $"{label}:{emt}{(tz.Name == "NULL" ? "" : " from " + tz.Description)} {unit}"
+                                    , leg: $"{(tz.Name == "NULL" ? "" : tz.Name + "-")}emt{emt}"
+                                    , legShort: $"emt{emt}"
+                                    , units: $"{unit}"
+                                    , aggRule: emWkOutputBaseAggRule.SimpleSum
+                                    , aggOutputWeight: emWkOutputBase.NULL
                                     )
                             );
                     }
@@ -95,13 +94,13 @@ namespace RenbeDex
                     {
                         returnList.Add(
                                 new cWkOutputBase(
-                                      emWkDataValue: ndx
-                                    , oLabel: $"{label}:{lit}{(tz.Name == "NULL" ? "" : " from " + tz.Description)} {unit}"
-                                    , oDescription: $"{(tz.Name == "NULL" ? "" : tz.Name + "-")}lit{lit}"
-                                    , oLegend: $"lit{lit}"
-                                    , oUnit: $"{unit}"
-                                    , oCustomAggRule: emWkOutputBaseAggRule.SimpleSum
-                                    , converster: emWkOutputBase.NULL
+                                      ename: ndx
+                                    , desc: $"{label}:{lit}{(tz.Name == "NULL" ? "" : " from " + tz.Description)} {unit}"
+                                    , leg: $"{(tz.Name == "NULL" ? "" : tz.Name + "-")}lit{lit}"
+                                    , legShort: $"lit{lit}"
+                                    , units: $"{unit}"
+                                    , aggRule: emWkOutputBaseAggRule.SimpleSum
+                                    , aggOutputWeight: emWkOutputBase.NULL
                                     )
                             );
                     }

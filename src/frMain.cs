@@ -14,8 +14,6 @@ namespace RenbeDex
 {
     public partial class frMain : Form
     {
-        private const string NewExePath = @"\\203.0.113.10\_DALDEVEL_Tools\DALDEVEL Woodstock File Management Tools\DALDEVEL_WoodstockFileManagementTools\RenbeDex\bin\Debug";
-
         #region private_vars
 
         TableLayoutPanel gTlp = null;
@@ -1809,18 +1807,19 @@ namespace RenbeDex
 
         private static void lsUpdateApp()
         {
-            // Get the current executable file location
-            string CurrentPath = Process.GetCurrentProcess().MainModule.FileName;
+            // Get the current executable file location (under Mono the process's main module is
+            // the runtime, not this program)
+            string CurrentPath = Application.ExecutablePath;
 
-            // Get the path of the new executable file
-            string NewExePath = @"\\203.0.113.10\_DALDEVEL_Tools\DALDEVEL Woodstock File Management Tools\DALDEVEL_WoodstockFileManagementTools\RenbeDex\bin\Debug\" + Path.GetFileName(CurrentPath);
+            // Get the path of the new executable file, in the update folder the settings name
+            string NewExePath = Path.Combine(Settings.Default.UpdateAppPath, Path.GetFileName(CurrentPath));
 
             // Create file information objects
             FileInfo currentFileInfo = new FileInfo(CurrentPath);
             FileInfo newFileInfo = new FileInfo(NewExePath);
 
             // Backup file path in an '_old' sub directory beside the current executable
-            string backupDir = Path.GetDirectoryName(CurrentPath) + @"\" + Path.GetFileNameWithoutExtension(CurrentPath) + "_old\\" + @"old" + Path.GetFileName(CurrentPath);
+            string backupDir = Path.Combine(Path.GetDirectoryName(CurrentPath), Path.GetFileNameWithoutExtension(CurrentPath) + "_old", @"old" + Path.GetFileName(CurrentPath));
             if (Directory.Exists(Path.GetDirectoryName(backupDir))) Directory.Delete(Path.GetDirectoryName(backupDir), true);
             // Check if the new executable file exists
             if (File.Exists(NewExePath))

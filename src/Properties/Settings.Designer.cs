@@ -8,6 +8,11 @@ namespace RenbeDex.Properties {
 
         public Settings() { }
 
+        // The folder the update check looks in for a newer RenbeDex.exe; App.config sets it.
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("/usr/local/share/renbedex/update")]
+        public string UpdateAppPath => (string)this["UpdateAppPath"];
+
         private static Settings defaultInstance = (Settings)global::System.Configuration.ApplicationSettingsBase.Synchronized(new Settings());
     }
 }
