@@ -142,14 +142,17 @@ namespace System.Windows.Forms.DataVisualization.Charting
             // An axis choosing its own interval takes a round step of 1, 2 or 5 times a power of ten.
             double raw = (yMax - yMin) / 5, mag = Math.Pow(10, Math.Floor(Math.Log10(raw)));
             double yStep = double.IsNaN(ca.AxisY.Interval) || ca.AxisY.Interval <= 0 ? mag * (raw / mag > 5 ? 10 : raw / mag > 2 ? 5 : raw / mag > 1 ? 2 : 1) : ca.AxisY.Interval;
-            double xStep = double.IsNaN(ca.AxisX.Interval) || ca.AxisX.Interval <= 0 ? Math.Max(1, Math.Ceiling((xMax - xMin) / 10)) : ca.AxisX.Interval;
+            // A slot is the smallest step between two X values (1 for periods, 10 for age classes).
+            var xs = pts.Select(q => q.XValue).Distinct().OrderBy(v => v).ToList();
+            double unit = xs.Count > 1 ? xs.Zip(xs.Skip(1), (a, b) => b - a).Min() : 1;
+            double xStep = double.IsNaN(ca.AxisX.Interval) || ca.AxisX.Interval <= 0 ? unit * Math.Max(1, Math.Ceiling((xMax - xMin) / unit / 10)) : ca.AxisX.Interval;
 
             int left = r.X + 60 + (string.IsNullOrEmpty(ca.AxisY.Title) ? 0 : Font.Height);
             int bottom = r.Bottom - Font.Height - 4 - (string.IsNullOrEmpty(ca.AxisX.Title) ? 0 : Font.Height + 2);
             Rectangle p = new Rectangle(left, r.Y + 4, Math.Max(10, r.Right - left - 4), Math.Max(10, bottom - r.Y - 4));
             if (!ca.BackColor.IsEmpty && ca.BackColor.A > 0) using (Brush b = new SolidBrush(ca.BackColor)) g.FillRectangle(b, p);
-            float slot = (float)(p.Width / (xMax - xMin + 1));
-            Func<double, float> px = v => (float)(p.X + (v - xMin + 0.5) * slot);
+            float slot = (float)(p.Width / ((xMax - xMin) / unit + 1));
+            Func<double, float> px = v => (float)(p.X + ((v - xMin) / unit + 0.5) * slot);
             Func<double, float> py = v => (float)(p.Bottom - (v - yMin) / (yMax - yMin) * p.Height);
 
             lsPaintGrid(g, ca.AxisY.MinorGrid, yStep / 2, yMin, yMax, v => new[] { p.X, py(v), p.Right, py(v) });
