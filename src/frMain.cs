@@ -398,7 +398,8 @@ namespace RenbeDex
                 {
                     // Take a snapshot of the whole window and put it on the clipboard
                     this.DrawToBitmap(bmp, new Rectangle(Point.Empty, bmp.Size));
-                    Clipboard.SetImage(bmp);
+                    // The clipboard gets a copy: under Mono it holds the image itself until pasted.
+                    Clipboard.SetImage(new Bitmap(bmp));
                     if (File.Exists("screenGrab.png")) File.Delete("screenGrab.png");
                     bmp.Save("screenGrab.png", ImageFormat.Png);
                 }

@@ -39,8 +39,9 @@ namespace RenbeDex
             lsInitStatusStrip();
 
             // Default axis styling and period labels are applied only when PutSeriesOnXaxis is
-            // zero or less. Otherwise the chart keeps the axis setup it already has.
-            if (!(gChart.gChartInputs.WkChart.PutSeriesOnXaxis > 0))
+            // -1, a chart over time. A chart grouped at a period, period 0 included, keeps the
+            // axis setup it already has.
+            if (gChart.gChartInputs.WkChart.PutSeriesOnXaxis < 0)
             {
                 gChart.ChartAreas[0].AxisY.Title = gChart.gChartInputs.WkChart.YAxisTitle;
                 gChart.ChartAreas[0].AxisX.Title = "Time (5-Year Periods)";
@@ -217,7 +218,8 @@ namespace RenbeDex
                 using (Bitmap bmp = new Bitmap(this.Width, this.Height))
                 {
                     this.DrawToBitmap(bmp, new Rectangle(Point.Empty, bmp.Size));
-                    Clipboard.SetImage(bmp);
+                    // The clipboard gets a copy: under Mono it holds the image itself until pasted.
+                    Clipboard.SetImage(new Bitmap(bmp));
                     if (System.IO.File.Exists("screenChartGrab.png")) System.IO.File.Delete("screenChartGrab.png");
                     bmp.Save("screenChartGrab.png", ImageFormat.Png);
                 }

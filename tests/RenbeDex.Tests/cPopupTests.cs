@@ -1,0 +1,274 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Windows.Forms.DataVisualization.Charting;
+using Xunit;
+
+namespace RenbeDex.Tests
+{
+    public class cPopupTests
+    {
+        private static cChartDataCollectionScenarios lsLoad()
+        {
+            var cd = new cChartDataCollectionScenarios { ScenAtts = cChartDataHelper.getScenariosToLoad() };
+            cd.Add("single", cChartDataHelper.loadData(cd.ScenList[0]));
+            return cd;
+        }
+
+        private static cChart lsNewChart(emWkChart chart)
+        {
+            return new cChart(chart, lsLoad(), "single", new cWkOutputFilterSet(emWkMUs.MUALL, emWkEUs.NDRALL, emTriadZones.NULL, emLandbase.NULL, emPNVs.NULL));
+        }
+
+        /// <summary>
+        /// The pop-up as a double-click on a chart opens it.
+        /// </summary>
+        private static frPopupChart lsOpen(emWkChart chart)
+        {
+            var f = new frPopupChart(lsNewChart(chart));
+            f.Show();
+            return f;
+        }
+
+        private static cChart lsChart(Form f) { return ((SplitContainer)f.Controls["scMain"]).Panel2.Controls.OfType<cChart>().Single(); }
+
+        private static IEnumerable<ToolStripItem> lsItems(ToolStripItemCollection items)
+        {
+            return items.Cast<ToolStripItem>().SelectMany(i => new[] { i }.Concat(i is ToolStripDropDownItem d ? lsItems(d.DropDownItems) : new ToolStripItem[0]));
+        }
+
+        private static void lsClick(Form f, string item) { lsItems(((ToolStrip)f.Controls["tsMain"]).Items).Single(i => i.Name == item).PerformClick(); }
+
+        private static Timer answering;
+
+        /// <summary>
+        /// Answers the modal windows that the next click opens, in turn: an input box gets the
+        /// text and OK (Cancel for null); a message box is closed and its title kept in the list.
+        /// </summary>
+        private static List<string> lsAnswer(params string[] answers)
+        {
+            var messages = new List<string>();
+            var queue = new Queue<string>(answers);
+            var handled = new HashSet<Form>();
+            answering?.Dispose();
+            answering = new Timer { Interval = 50 };
+            answering.Tick += (s, e) =>
+            {
+                Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Modal && !handled.Contains(x));
+                TextBox box = f?.Controls.OfType<TextBox>().FirstOrDefault();
+                if (f == null || (box != null && queue.Count == 0)) return;
+                handled.Add(f);
+                if (box == null)
+                {
+                    messages.Add(f.Text);
+                    f.Close();
+                    return;
+                }
+                string text = queue.Dequeue();
+                if (text != null) box.Text = text;
+                ((Button)f.Controls[text == null ? "cancelButton" : "okButton"]).PerformClick();
+            };
+            answering.Start();
+            return messages;
+        }
+
+        [Fact]
+        public void DoubleClickOpensThePopupWhoseScreenShotGoesToClipboardAndFile()
+        {
+            using (var sample = new cSampleCopy())
+            {
+                typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(lsNewChart(emWkChart.hrv_AreaPartialVsClearcut), new object[] { EventArgs.Empty });
+                Application.DoEvents();
+                frPopupChart f = Application.OpenForms.OfType<frPopupChart>().Single();
+                Assert.Equal("DALDEVEL Graphics | Scenario: single | Filters: MU[MUALL]", f.Text);
+                Assert.Equal("Time (5-Year Periods)", lsChart(f).ChartAreas[0].AxisX.Title);
+                Clipboard.Clear();
+                lsClick(f, "tsbnScreenShotToClipboard");
+                Assert.True(Clipboard.ContainsImage());
+                Assert.True(File.Exists(Path.Combine(sample.Folder, "screenChartGrab.png")));
+                f.Dispose();
+            }
+        }
+
+        [Fact]
+        public void GroupedChartOfPeriod0KeepsItsOwnAxis()
+        {
+            using (new cSampleCopy())
+            using (frPopupChart f = lsOpen(emWkChart.agcl_AgeclsByStateT0))
+            {
+                Axis x = lsChart(f).ChartAreas[0].AxisX;
+                Assert.Equal("", x.Title);
+                Assert.Empty(x.CustomLabels);
+            }
+        }
+
+        [Fact]
+        public void SubTitleAndLegendButtons()
+        {
+            using (new cSampleCopy())
+            using (frPopupChart f = lsOpen(emWkChart.hrv_AreaPartialVsClearcut))
+            {
+                cChart c = lsChart(f);
+                lsClick(f, "tsbnSubTitleShowHide");
+                Assert.False(c.Titles[1].Visible);
+                lsClick(f, "tsbnLegendShowHide");
+                Assert.False(c.Legends[0].Enabled);
+                lsClick(f, "tsbnLegendInOutChartArea");
+                Assert.True(c.Legends[0].IsDockedInsideChartArea);
+                lsClick(f, "tsbnChartTypeBottom");
+                Assert.Equal(Docking.Bottom, c.Legends[0].Docking);
+                Assert.Equal(LegendStyle.Row, c.Legends[0].LegendStyle);
+            }
+        }
+
+        [Fact]
+        public void ChartTypeChangesEverySeries()
+        {
+            using (new cSampleCopy())
+            using (frPopupChart f = lsOpen(emWkChart.hrv_HarvestSwByAction))
+            {
+                cChart c = lsChart(f);
+                lsClick(f, "tsbnChartTypeStepLine");
+                Assert.All(c.Series, s => { Assert.Equal(SeriesChartType.StepLine, s.ChartType); Assert.Equal(2, s.BorderWidth); });
+                lsClick(f, "tsbnChartTypeDonut");
+                Assert.All(c.Series, s => Assert.Equal(SeriesChartType.Doughnut, s.ChartType));
+            }
+        }
+
+        [Fact]
+        public void AxisRangeAndIntervalsComeFromTheNumberDialog()
+        {
+            using (new cSampleCopy())
+            using (frPopupChart f = lsOpen(emWkChart.hrv_AreaPartialVsClearcut))
+            {
+                Axis y = lsChart(f).ChartAreas[0].AxisY, x = lsChart(f).ChartAreas[0].AxisX;
+                lsAnswer("500");
+                lsClick(f, "tsbnEditSetYAxisMaximum");
+                Assert.Equal(500, y.Maximum);
+                lsAnswer("abc");
+                lsClick(f, "tsbnEditSetYAxisMinimum");
+                Assert.True(double.IsNaN(y.Minimum));
+                lsAnswer("25");
+                lsClick(f, "tsbnEditSetYAxisInterval");
+                lsAnswer("2");
+                lsClick(f, "tsbnEditSetXAxisInterval");
+                Assert.Equal(25, y.Interval);
+                Assert.Equal(2, x.Interval);
+                lsClick(f, "tsbnEditResetYAxisRange");
+                lsClick(f, "tsbnEditResetAxisIntervals");
+                Assert.True(double.IsNaN(y.Maximum) && double.IsNaN(y.Interval) && double.IsNaN(x.Interval));
+            }
+        }
+
+        [Fact]
+        public void ThreeDTransparencyPaletteAndDefaultColours()
+        {
+            using (new cSampleCopy())
+            using (frPopupChart f = lsOpen(emWkChart.hrv_AreaPartialVsClearcut))
+            {
+                cChart c = lsChart(f);
+                Color[] own = c.Series.Select(s => s.Color).ToArray();
+                lsClick(f, "tsbnEnable3D");
+                Assert.True(c.ChartAreas[0].Area3DStyle.Enable3D);
+                lsClick(f, "tsbnEnableTrans");
+                Assert.All(c.Series, s => Assert.Equal(220, s.Color.A));
+                lsClick(f, "tsbnEnableTrans");
+                Assert.All(c.Series, s => Assert.Equal(255, s.Color.A));
+
+                lsClick(f, "tsbnPalletteEarthTones");
+                Assert.All(c.Series, s => Assert.True(s.Color.IsEmpty));
+                Assert.Equal(ChartColorPalette.EarthTones, c.Palette);
+                lsClick(f, "tsbnEnableTrans");
+                Assert.Equal(ChartColorPalette.None, c.Palette);
+                Assert.Equal(cChart.ColorPalettesTransparent[ChartColorPalette.EarthTones], c.PaletteCustomColors);
+                lsClick(f, "tsbnEnableTrans");
+                Assert.Equal(ChartColorPalette.EarthTones, c.Palette);
+
+                lsClick(f, "tsbnDefaultColors");
+                Assert.Equal(own, c.Series.Select(s => s.Color).ToArray());
+            }
+        }
+
+        [Fact]
+        public void TitlesAreEditedAndCancelKeepsThem()
+        {
+            using (new cSampleCopy())
+            using (frPopupChart f = lsOpen(emWkChart.hrv_AreaPartialVsClearcut))
+            {
+                cChart c = lsChart(f);
+                lsAnswer("Harvest area");
+                lsClick(f, "tsbnEditChartTitle");
+                Assert.Equal("Harvest area", c.Titles[0].Text);
+                lsAnswer("Legend");
+                lsClick(f, "tsbnEditLegendTitle");
+                Assert.Equal("Legend", c.Legends[0].Title);
+                lsAnswer((string)null);
+                lsClick(f, "tsbnEditXAxisTitle");
+                Assert.Equal("Time (5-Year Periods)", c.ChartAreas[0].AxisX.Title);
+            }
+        }
+
+        [Fact]
+        public void DataLabelsAndTheirAngleInItsRange()
+        {
+            using (new cSampleCopy())
+            using (frPopupChart f = lsOpen(emWkChart.hrv_AreaPartialVsClearcut))
+            {
+                cChart c = lsChart(f);
+                lsClick(f, "tsbnEnableLabels");
+                Assert.All(c.Series, s => { Assert.True(s.IsValueShownAsLabel); Assert.Equal("#,##0", s.LabelFormat); });
+                lsAnswer("45");
+                lsClick(f, "tsbnChartRotateLabelAngle");
+                Assert.All(c.Series, s => { Assert.Equal(45, s.LabelAngle); Assert.False(s.SmartLabelStyle.Enabled); });
+                List<string> messages = lsAnswer("120");
+                lsClick(f, "tsbnChartRotateLabelAngle");
+                Assert.Equal("Rotate Label Angle", messages.Single());
+                Assert.All(c.Series, s => Assert.Equal(45, s.LabelAngle));
+                lsClick(f, "tsbnChartResetLabelOptions");
+                Assert.All(c.Series, s => Assert.True(s.SmartLabelStyle.Enabled));
+            }
+        }
+
+        [Fact]
+        public void GridlineToggles()
+        {
+            using (new cSampleCopy())
+            using (frPopupChart f = lsOpen(emWkChart.hrv_AreaPartialVsClearcut))
+            {
+                ChartArea a = lsChart(f).ChartAreas[0];
+                lsClick(f, "tsbnChartYAxisMajorGridLines");
+                Assert.False(a.AxisY.MajorGrid.Enabled);
+                lsClick(f, "tsbnChartXAxisMinorGridLines");
+                Assert.True(a.AxisX.MinorGrid.Enabled);
+                // An "All" entry that finds any of its lines on turns them all off.
+                lsClick(f, "tsbnChartAllAxisAllGridLines");
+                Assert.False(a.AxisX.MajorGrid.Enabled || a.AxisX.MinorGrid.Enabled || a.AxisY.MajorGrid.Enabled || a.AxisY.MinorGrid.Enabled);
+                lsClick(f, "tsbnChartAllAxisMinorGridLines");
+                Assert.True(a.AxisX.MinorGrid.Enabled && a.AxisY.MinorGrid.Enabled);
+            }
+        }
+
+        [Fact]
+        public void PassedScenarioTreeSelectsAndChecksItsScenario()
+        {
+            using (new cSampleCopy())
+            {
+                var cd = lsLoad();
+                var c = new cChart(emWkChart.hrv_AreaPartialVsClearcut, cd, "single", new cWkOutputFilterSet(emWkMUs.MUALL, emWkEUs.NDRALL, emTriadZones.NULL, emLandbase.NULL, emPNVs.NULL));
+                using (var f = new frPopupChart(c, cd, "single"))
+                {
+                    f.Show();
+                    cTreeView tv = ((SplitContainer)f.Controls["scMain"]).Panel1.Controls.OfType<cTreeView>().Single();
+                    Assert.Equal(new[] { "single", "regional", "owner" }, tv.Nodes.Cast<TreeNode>().Select(n => n.Text));
+                    Assert.Equal("single", tv.SelectedNode.Text);
+                    tv.SelectedNode = tv.Nodes[0];
+                    Assert.True(tv.Nodes[0].Checked);
+                }
+            }
+        }
+    }
+}
