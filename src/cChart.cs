@@ -15,7 +15,8 @@ namespace RenbeDex
     public class cChart : Chart
     {
         /// <summary>
-        /// The colours of each palette offered by the pop-up's palette menu.
+        /// The colours of each palette offered by the pop-up's palette menu, as the chart library
+        /// paints them.
         /// </summary>
         public static Dictionary<ChartColorPalette, Color[]> ColorPalletts = new Dictionary<ChartColorPalette, Color[]>
         {

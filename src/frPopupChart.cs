@@ -217,7 +217,8 @@ namespace RenbeDex
                 // name is deleted first.
                 using (Bitmap bmp = new Bitmap(this.Width, this.Height))
                 {
-                    this.DrawToBitmap(bmp, new Rectangle(Point.Empty, bmp.Size));
+                    // From the screen: Mono's DrawToBitmap paints no child controls.
+                    using (Graphics g = Graphics.FromImage(bmp)) g.CopyFromScreen(this.Location, Point.Empty, bmp.Size);
                     // The clipboard gets a copy: under Mono it holds the image itself until pasted.
                     Clipboard.SetImage(new Bitmap(bmp));
                     if (System.IO.File.Exists("screenChartGrab.png")) System.IO.File.Delete("screenChartGrab.png");

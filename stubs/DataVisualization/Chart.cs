@@ -3,6 +3,7 @@
 // calls (series and points, chart areas with axes, grids and custom labels, legends, titles,
 // palette) and paints it plainly: titles, each series as a line or columns, the legend's names.
 using System;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Drawing;
 using System.Drawing.Drawing2D;
@@ -54,18 +55,26 @@ namespace System.Windows.Forms.DataVisualization.Charting
         }
 
         /// <summary>
+        /// The colours of the named palettes.
+        /// </summary>
+        private static readonly Dictionary<ChartColorPalette, Color[]> palettes = new Dictionary<ChartColorPalette, Color[]>
+        {
+            { ChartColorPalette.Bright, new[] { Color.Green, Color.Blue, Color.Purple, Color.Lime, Color.Fuchsia, Color.Teal, Color.Yellow, Color.Gray, Color.Aqua, Color.Navy, Color.Maroon, Color.Red } },
+            { ChartColorPalette.Grayscale, new[] { Color.FromArgb(200, 200, 200), Color.FromArgb(176, 176, 176), Color.FromArgb(152, 152, 152), Color.FromArgb(128, 128, 128), Color.FromArgb(104, 104, 104), Color.FromArgb(80, 80, 80) } },
+            { ChartColorPalette.Pastel, new[] { Color.SkyBlue, Color.LimeGreen, Color.MediumOrchid, Color.LightCoral, Color.SteelBlue, Color.YellowGreen, Color.Turquoise, Color.HotPink, Color.Khaki, Color.Tan } },
+            { ChartColorPalette.EarthTones, new[] { Color.Sienna, Color.Olive, Color.DarkGoldenrod, Color.SaddleBrown, Color.OliveDrab, Color.Peru, Color.DarkKhaki, Color.Goldenrod, Color.Chocolate, Color.Tan } },
+            { ChartColorPalette.BrightPastel, new[] { Color.SteelBlue, Color.Orange, Color.IndianRed, Color.MediumSeaGreen, Color.Gold, Color.SlateBlue, Color.LightSkyBlue, Color.Salmon, Color.Plum, Color.DarkKhaki } }
+        };
+
+        /// <summary>
         /// The colour a series is drawn in: its own, else the palette's (the custom colours under
-        /// palette None). The named palettes here are this stand-in's own hues.
+        /// palette None).
         /// </summary>
         private Color lsSeriesColor(int i)
         {
             if (!Series[i].Color.IsEmpty) return Series[i].Color;
-            if (Palette == ChartColorPalette.None)
-                return PaletteCustomColors.Length == 0 ? Color.Gray : PaletteCustomColors[i % PaletteCustomColors.Length];
-            int hue = ((int)Palette * 53 + i * 67) % 360;
-            double v = Palette == ChartColorPalette.Grayscale ? 0 : 1;
-            return Color.FromArgb(255, (int)(128 + 100 * v * Math.Cos(hue * Math.PI / 180)),
-                (int)(128 + 100 * v * Math.Cos((hue - 120) * Math.PI / 180)), (int)(128 + 100 * v * Math.Cos((hue + 120) * Math.PI / 180)));
+            Color[] colors = Palette == ChartColorPalette.None ? PaletteCustomColors : palettes[Palette];
+            return colors.Length == 0 ? Color.Gray : colors[i % colors.Length];
         }
 
         protected override void OnPaint(PaintEventArgs e)
@@ -94,7 +103,8 @@ namespace System.Windows.Forms.DataVisualization.Charting
         /// </summary>
         private Rectangle lsPaintLegend(Graphics g, Rectangle r, Legend lg)
         {
-            bool row = lg.LegendStyle == LegendStyle.Row;
+            // A row, or a table above or below the chart, flows its entries across.
+            bool row = lg.LegendStyle == LegendStyle.Row || (lg.LegendStyle == LegendStyle.Table && (lg.Docking == Docking.Top || lg.Docking == Docking.Bottom));
             string[] names = Series.Select(s => string.IsNullOrEmpty(s.LegendText) ? s.Name : s.LegendText).ToArray();
             int lh = Font.Height + 2;
             int w = row ? r.Width : Math.Min(r.Width / 3, (int)names.Max(n => g.MeasureString(n, Font).Width) + 20);
@@ -147,7 +157,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
             double unit = xs.Count > 1 ? xs.Zip(xs.Skip(1), (a, b) => b - a).Min() : 1;
             double xStep = double.IsNaN(ca.AxisX.Interval) || ca.AxisX.Interval <= 0 ? unit * Math.Max(1, Math.Ceiling((xMax - xMin) / unit / 10)) : ca.AxisX.Interval;
 
-            int left = r.X + 60 + (string.IsNullOrEmpty(ca.AxisY.Title) ? 0 : Font.Height);
+            int left = r.X + 60 + (string.IsNullOrEmpty(ca.AxisY.Title) ? 0 : (ca.AxisY.TitleFont ?? Font).Height);
             int bottom = r.Bottom - Font.Height - 4 - (string.IsNullOrEmpty(ca.AxisX.Title) ? 0 : Font.Height + 2);
             Rectangle p = new Rectangle(left, r.Y + 4, Math.Max(10, r.Right - left - 4), Math.Max(10, bottom - r.Y - 4));
             if (!ca.BackColor.IsEmpty && ca.BackColor.A > 0) using (Brush b = new SolidBrush(ca.BackColor)) g.FillRectangle(b, p);
@@ -174,7 +184,12 @@ namespace System.Windows.Forms.DataVisualization.Charting
             if (!string.IsNullOrEmpty(ca.AxisX.Title))
                 g.DrawString(ca.AxisX.Title, ca.AxisX.TitleFont ?? Font, Brushes.Black, p.X + p.Width / 2, r.Bottom - Font.Height - 2, fmt);
             if (!string.IsNullOrEmpty(ca.AxisY.Title))
-                g.DrawString(ca.AxisY.Title, ca.AxisY.TitleFont ?? Font, Brushes.Black, r.X, p.Y + p.Height / 2, new StringFormat(StringFormatFlags.DirectionVertical));
+            {
+                g.TranslateTransform(r.X + (ca.AxisY.TitleFont ?? Font).Height / 2, p.Y + p.Height / 2);
+                g.RotateTransform(-90);
+                g.DrawString(ca.AxisY.Title, ca.AxisY.TitleFont ?? Font, Brushes.Black, 0, 0, fmt);
+                g.ResetTransform();
+            }
 
             var clip = g.Clip;
             g.SetClip(p);
@@ -216,7 +231,12 @@ namespace System.Windows.Forms.DataVisualization.Charting
                 }
                 if (s.IsValueShownAsLabel)
                     foreach (DataPoint q in s.Points)
-                        g.DrawString(q.YValues[0].ToString(s.LabelFormat), Font, Brushes.Black, px(q.XValue), py(q.YValues[0]) - Font.Height, fmt);
+                    {
+                        g.TranslateTransform(px(q.XValue), py(q.YValues[0]) - Font.Height);
+                        g.RotateTransform(-s.LabelAngle);
+                        g.DrawString(q.YValues[0].ToString(s.LabelFormat), Font, Brushes.Black, 0, 0, fmt);
+                        g.ResetTransform();
+                    }
             }
             g.Clip = clip;
         }

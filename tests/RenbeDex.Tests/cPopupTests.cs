@@ -123,6 +123,14 @@ namespace RenbeDex.Tests
                 Assert.Equal(Docking.Bottom, c.Legends[0].Docking);
                 Assert.Equal(LegendStyle.Row, c.Legends[0].LegendStyle);
             }
+            // Past 10 series the legend is a table wherever it is docked.
+            using (new cSampleCopy())
+            using (frPopupChart f = lsOpen(emWkChart.cc_sppProportions))
+            {
+                lsClick(f, "tsbnChartTypeBottom");
+                Assert.Equal(15, lsChart(f).Series.Count);
+                Assert.Equal(LegendStyle.Table, lsChart(f).Legends[0].LegendStyle);
+            }
         }
 
         [Fact]
