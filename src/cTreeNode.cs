@@ -13,7 +13,8 @@ namespace RenbeDex
         public cTreeNode(cChartDataScenarioLoadAtts scenAtts, cChartDataCollection scenData = null) : base(scenAtts.ScenName)
         {
             // The node text comes from ScenName, and cTreeView.GetNode looks nodes up by that
-            // text.
+            // text; Nodes.Find and the checked-scenario lookups use the name, which is ScenName too.
+            Name = scenAtts.ScenName;
             ScenAtts = scenAtts;
             // ScenData can stay null until data is loaded; callers must check it before use.
             ScenData = scenData;

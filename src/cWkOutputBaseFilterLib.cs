@@ -159,7 +159,7 @@ namespace RenbeDex
             { emWkMUs.CRNAILEST,    new pcWkMUs(emWkMUs.CRNAILEST      ,new List<emWkMUs> {emWkMUs.CRNEAST,emWkMUs.EASTALL},true) },
             { emWkMUs.CRNLICNPL,    new pcWkMUs(emWkMUs.CRNLICNPL      ,new List<emWkMUs> {emWkMUs.CRNCENT,emWkMUs.CENTALL},true) },
             { emWkMUs.CRNUNLICC,    new pcWkMUs(emWkMUs.CRNUNLICC      ,new List<emWkMUs> {emWkMUs.CRNCENT,emWkMUs.CENTALL},true) },
-            { emWkMUs.CRNAILBRV,    new pcWkMUs(emWkMUs.CRNAILBRV      ,new List<emWkMUs> {emWkMUs.CRNWEST,emWkMUs.EASTALL},true) },
+            { emWkMUs.CRNAILBRV,    new pcWkMUs(emWkMUs.CRNAILBRV      ,new List<emWkMUs> {emWkMUs.CRNWEST,emWkMUs.WESTALL},true) },
             { emWkMUs.CRNAILSTC,    new pcWkMUs(emWkMUs.CRNAILSTC      ,new List<emWkMUs> {emWkMUs.CRNWEST,emWkMUs.WESTALL},true) },
             { emWkMUs.CRNLICMCF,    new pcWkMUs(emWkMUs.CRNLICMCF      ,new List<emWkMUs> {emWkMUs.CRNWEST,emWkMUs.WESTALL},true) },
             { emWkMUs.CRNUNLICW,    new pcWkMUs(emWkMUs.CRNUNLICW      ,new List<emWkMUs> {emWkMUs.CRNWEST,emWkMUs.WESTALL},true) },

@@ -24,11 +24,15 @@ namespace RenbeDex.Tests
                 Assert.Contains("MUALL", single.ScenAtts.Th2MuObs);
                 Assert.Equal(new[] { "NDRALL" }, single.ScenAtts.Th1EuObs);
 
-                // The regional files add up row by row; each holds its region's MU.
+                // The regional files add up row by row; each holds its region's MUs, the west
+                // file INDW and CRNAILBRV, a crown unit of the west.
                 cChartDataCollection regional = cChartDataHelper.loadData(scens[emLoadScenType.RegionalMergeCsvBy3][0]);
                 Assert.Equal(10 + 20 + 30, regional["oMooseHaFLBCrnSwd(NDRALL)"].Data[0]);
-                Assert.Equal(10 + 20 + 30, regional["ogsvSbyMUgmt(MUALL)"].Data[0]);
+                Assert.Equal(10 + 20 + 30 + 5, regional["ogsvSbyMUgmt(MUALL)"].Data[0]);
                 Assert.Equal(20, regional["ogsvSbyMUgmt(CENTALL)"].Data[0]);
+                Assert.Equal(10, regional["ogsvSbyMUgmt(EASTALL)"].Data[0]);
+                Assert.Equal(30 + 5, regional["ogsvSbyMUgmt(WESTALL)"].Data[0]);
+                Assert.Equal(5, regional["ogsvSbyMUgmt(CRNWEST)"].Data[0]);
 
                 cChartDataCollection owner = cChartDataHelper.loadData(scens[emLoadScenType.OwnerMergeCsvBy2][0]);
                 Assert.Equal(40, owner["ogsvSbyMUgmt(CRNALL)"].Data[0]);

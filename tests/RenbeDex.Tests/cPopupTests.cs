@@ -36,46 +36,6 @@ namespace RenbeDex.Tests
 
         private static cChart lsChart(Form f) { return ((SplitContainer)f.Controls["scMain"]).Panel2.Controls.OfType<cChart>().Single(); }
 
-        private static IEnumerable<ToolStripItem> lsItems(ToolStripItemCollection items)
-        {
-            return items.Cast<ToolStripItem>().SelectMany(i => new[] { i }.Concat(i is ToolStripDropDownItem d ? lsItems(d.DropDownItems) : new ToolStripItem[0]));
-        }
-
-        private static void lsClick(Form f, string item) { lsItems(((ToolStrip)f.Controls["tsMain"]).Items).Single(i => i.Name == item).PerformClick(); }
-
-        private static Timer answering;
-
-        /// <summary>
-        /// Answers the modal windows that the next click opens, in turn: an input box gets the
-        /// text and OK (Cancel for null); a message box is closed and its title kept in the list.
-        /// </summary>
-        private static List<string> lsAnswer(params string[] answers)
-        {
-            var messages = new List<string>();
-            var queue = new Queue<string>(answers);
-            var handled = new HashSet<Form>();
-            answering?.Dispose();
-            answering = new Timer { Interval = 50 };
-            answering.Tick += (s, e) =>
-            {
-                Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Modal && !handled.Contains(x));
-                TextBox box = f?.Controls.OfType<TextBox>().FirstOrDefault();
-                if (f == null || (box != null && queue.Count == 0)) return;
-                handled.Add(f);
-                if (box == null)
-                {
-                    messages.Add(f.Text);
-                    f.Close();
-                    return;
-                }
-                string text = queue.Dequeue();
-                if (text != null) box.Text = text;
-                ((Button)f.Controls[text == null ? "cancelButton" : "okButton"]).PerformClick();
-            };
-            answering.Start();
-            return messages;
-        }
-
         [Fact]
         public void DoubleClickOpensThePopupWhoseScreenShotGoesToClipboardAndFile()
         {
@@ -87,7 +47,7 @@ namespace RenbeDex.Tests
                 Assert.Equal("DALDEVEL Graphics | Scenario: single | Filters: MU[MUALL]", f.Text);
                 Assert.Equal("Time (5-Year Periods)", lsChart(f).ChartAreas[0].AxisX.Title);
                 Clipboard.Clear();
-                lsClick(f, "tsbnScreenShotToClipboard");
+                cFormHelper.lsClick(f, "tsbnScreenShotToClipboard");
                 Assert.True(Clipboard.ContainsImage());
                 Assert.True(File.Exists(Path.Combine(sample.Folder, "screenChartGrab.png")));
                 f.Dispose();
@@ -113,13 +73,13 @@ namespace RenbeDex.Tests
             using (frPopupChart f = lsOpen(emWkChart.hrv_AreaPartialVsClearcut))
             {
                 cChart c = lsChart(f);
-                lsClick(f, "tsbnSubTitleShowHide");
+                cFormHelper.lsClick(f, "tsbnSubTitleShowHide");
                 Assert.False(c.Titles[1].Visible);
-                lsClick(f, "tsbnLegendShowHide");
+                cFormHelper.lsClick(f, "tsbnLegendShowHide");
                 Assert.False(c.Legends[0].Enabled);
-                lsClick(f, "tsbnLegendInOutChartArea");
+                cFormHelper.lsClick(f, "tsbnLegendInOutChartArea");
                 Assert.True(c.Legends[0].IsDockedInsideChartArea);
-                lsClick(f, "tsbnChartTypeBottom");
+                cFormHelper.lsClick(f, "tsbnChartTypeBottom");
                 Assert.Equal(Docking.Bottom, c.Legends[0].Docking);
                 Assert.Equal(LegendStyle.Row, c.Legends[0].LegendStyle);
             }
@@ -127,7 +87,7 @@ namespace RenbeDex.Tests
             using (new cSampleCopy())
             using (frPopupChart f = lsOpen(emWkChart.cc_sppProportions))
             {
-                lsClick(f, "tsbnChartTypeBottom");
+                cFormHelper.lsClick(f, "tsbnChartTypeBottom");
                 Assert.Equal(15, lsChart(f).Series.Count);
                 Assert.Equal(LegendStyle.Table, lsChart(f).Legends[0].LegendStyle);
             }
@@ -140,9 +100,9 @@ namespace RenbeDex.Tests
             using (frPopupChart f = lsOpen(emWkChart.hrv_HarvestSwByAction))
             {
                 cChart c = lsChart(f);
-                lsClick(f, "tsbnChartTypeStepLine");
+                cFormHelper.lsClick(f, "tsbnChartTypeStepLine");
                 Assert.All(c.Series, s => { Assert.Equal(SeriesChartType.StepLine, s.ChartType); Assert.Equal(2, s.BorderWidth); });
-                lsClick(f, "tsbnChartTypeDonut");
+                cFormHelper.lsClick(f, "tsbnChartTypeDonut");
                 Assert.All(c.Series, s => Assert.Equal(SeriesChartType.Doughnut, s.ChartType));
             }
         }
@@ -154,20 +114,20 @@ namespace RenbeDex.Tests
             using (frPopupChart f = lsOpen(emWkChart.hrv_AreaPartialVsClearcut))
             {
                 Axis y = lsChart(f).ChartAreas[0].AxisY, x = lsChart(f).ChartAreas[0].AxisX;
-                lsAnswer("500");
-                lsClick(f, "tsbnEditSetYAxisMaximum");
+                cFormHelper.lsAnswer("500");
+                cFormHelper.lsClick(f, "tsbnEditSetYAxisMaximum");
                 Assert.Equal(500, y.Maximum);
-                lsAnswer("abc");
-                lsClick(f, "tsbnEditSetYAxisMinimum");
+                cFormHelper.lsAnswer("abc");
+                cFormHelper.lsClick(f, "tsbnEditSetYAxisMinimum");
                 Assert.True(double.IsNaN(y.Minimum));
-                lsAnswer("25");
-                lsClick(f, "tsbnEditSetYAxisInterval");
-                lsAnswer("2");
-                lsClick(f, "tsbnEditSetXAxisInterval");
+                cFormHelper.lsAnswer("25");
+                cFormHelper.lsClick(f, "tsbnEditSetYAxisInterval");
+                cFormHelper.lsAnswer("2");
+                cFormHelper.lsClick(f, "tsbnEditSetXAxisInterval");
                 Assert.Equal(25, y.Interval);
                 Assert.Equal(2, x.Interval);
-                lsClick(f, "tsbnEditResetYAxisRange");
-                lsClick(f, "tsbnEditResetAxisIntervals");
+                cFormHelper.lsClick(f, "tsbnEditResetYAxisRange");
+                cFormHelper.lsClick(f, "tsbnEditResetAxisIntervals");
                 Assert.True(double.IsNaN(y.Maximum) && double.IsNaN(y.Interval) && double.IsNaN(x.Interval));
             }
         }
@@ -180,23 +140,23 @@ namespace RenbeDex.Tests
             {
                 cChart c = lsChart(f);
                 Color[] own = c.Series.Select(s => s.Color).ToArray();
-                lsClick(f, "tsbnEnable3D");
+                cFormHelper.lsClick(f, "tsbnEnable3D");
                 Assert.True(c.ChartAreas[0].Area3DStyle.Enable3D);
-                lsClick(f, "tsbnEnableTrans");
+                cFormHelper.lsClick(f, "tsbnEnableTrans");
                 Assert.All(c.Series, s => Assert.Equal(220, s.Color.A));
-                lsClick(f, "tsbnEnableTrans");
+                cFormHelper.lsClick(f, "tsbnEnableTrans");
                 Assert.All(c.Series, s => Assert.Equal(255, s.Color.A));
 
-                lsClick(f, "tsbnPalletteEarthTones");
+                cFormHelper.lsClick(f, "tsbnPalletteEarthTones");
                 Assert.All(c.Series, s => Assert.True(s.Color.IsEmpty));
                 Assert.Equal(ChartColorPalette.EarthTones, c.Palette);
-                lsClick(f, "tsbnEnableTrans");
+                cFormHelper.lsClick(f, "tsbnEnableTrans");
                 Assert.Equal(ChartColorPalette.None, c.Palette);
                 Assert.Equal(cChart.ColorPalettesTransparent[ChartColorPalette.EarthTones], c.PaletteCustomColors);
-                lsClick(f, "tsbnEnableTrans");
+                cFormHelper.lsClick(f, "tsbnEnableTrans");
                 Assert.Equal(ChartColorPalette.EarthTones, c.Palette);
 
-                lsClick(f, "tsbnDefaultColors");
+                cFormHelper.lsClick(f, "tsbnDefaultColors");
                 Assert.Equal(own, c.Series.Select(s => s.Color).ToArray());
             }
         }
@@ -208,14 +168,14 @@ namespace RenbeDex.Tests
             using (frPopupChart f = lsOpen(emWkChart.hrv_AreaPartialVsClearcut))
             {
                 cChart c = lsChart(f);
-                lsAnswer("Harvest area");
-                lsClick(f, "tsbnEditChartTitle");
+                cFormHelper.lsAnswer("Harvest area");
+                cFormHelper.lsClick(f, "tsbnEditChartTitle");
                 Assert.Equal("Harvest area", c.Titles[0].Text);
-                lsAnswer("Legend");
-                lsClick(f, "tsbnEditLegendTitle");
+                cFormHelper.lsAnswer("Legend");
+                cFormHelper.lsClick(f, "tsbnEditLegendTitle");
                 Assert.Equal("Legend", c.Legends[0].Title);
-                lsAnswer((string)null);
-                lsClick(f, "tsbnEditXAxisTitle");
+                cFormHelper.lsAnswer((string)null);
+                cFormHelper.lsClick(f, "tsbnEditXAxisTitle");
                 Assert.Equal("Time (5-Year Periods)", c.ChartAreas[0].AxisX.Title);
             }
         }
@@ -227,16 +187,16 @@ namespace RenbeDex.Tests
             using (frPopupChart f = lsOpen(emWkChart.hrv_AreaPartialVsClearcut))
             {
                 cChart c = lsChart(f);
-                lsClick(f, "tsbnEnableLabels");
+                cFormHelper.lsClick(f, "tsbnEnableLabels");
                 Assert.All(c.Series, s => { Assert.True(s.IsValueShownAsLabel); Assert.Equal("#,##0", s.LabelFormat); });
-                lsAnswer("45");
-                lsClick(f, "tsbnChartRotateLabelAngle");
+                cFormHelper.lsAnswer("45");
+                cFormHelper.lsClick(f, "tsbnChartRotateLabelAngle");
                 Assert.All(c.Series, s => { Assert.Equal(45, s.LabelAngle); Assert.False(s.SmartLabelStyle.Enabled); });
-                List<string> messages = lsAnswer("120");
-                lsClick(f, "tsbnChartRotateLabelAngle");
-                Assert.Equal("Rotate Label Angle", messages.Single());
+                List<string> messages = cFormHelper.lsAnswer("120");
+                cFormHelper.lsClick(f, "tsbnChartRotateLabelAngle");
+                Assert.Equal("Rotate Label Angle: Error: Rotate Label Angle Out Of Range [-90 to 90]", messages.Single());
                 Assert.All(c.Series, s => Assert.Equal(45, s.LabelAngle));
-                lsClick(f, "tsbnChartResetLabelOptions");
+                cFormHelper.lsClick(f, "tsbnChartResetLabelOptions");
                 Assert.All(c.Series, s => Assert.True(s.SmartLabelStyle.Enabled));
             }
         }
@@ -248,14 +208,14 @@ namespace RenbeDex.Tests
             using (frPopupChart f = lsOpen(emWkChart.hrv_AreaPartialVsClearcut))
             {
                 ChartArea a = lsChart(f).ChartAreas[0];
-                lsClick(f, "tsbnChartYAxisMajorGridLines");
+                cFormHelper.lsClick(f, "tsbnChartYAxisMajorGridLines");
                 Assert.False(a.AxisY.MajorGrid.Enabled);
-                lsClick(f, "tsbnChartXAxisMinorGridLines");
+                cFormHelper.lsClick(f, "tsbnChartXAxisMinorGridLines");
                 Assert.True(a.AxisX.MinorGrid.Enabled);
                 // An "All" entry that finds any of its lines on turns them all off.
-                lsClick(f, "tsbnChartAllAxisAllGridLines");
+                cFormHelper.lsClick(f, "tsbnChartAllAxisAllGridLines");
                 Assert.False(a.AxisX.MajorGrid.Enabled || a.AxisX.MinorGrid.Enabled || a.AxisY.MajorGrid.Enabled || a.AxisY.MinorGrid.Enabled);
-                lsClick(f, "tsbnChartAllAxisMinorGridLines");
+                cFormHelper.lsClick(f, "tsbnChartAllAxisMinorGridLines");
                 Assert.True(a.AxisX.MinorGrid.Enabled && a.AxisY.MinorGrid.Enabled);
             }
         }
