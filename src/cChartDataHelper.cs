@@ -102,6 +102,9 @@ namespace RenbeDex
                 string TZName = isRegMerg ? fi.Name.Substring(fi.Name.Length - 8, 4).ToLower() : "";
                 string OwnName = isOwnMerg ? fi.Name.Substring(fi.Name.Length - 7, 3).ToLower() : "";
                 List<string> usedNames = new List<string>();
+                // FileInfo reads the write time only when first asked: record it as the file is read,
+                // so a refresh can tell a changed file from this one.
+                fi.Refresh();
 
                 List<string> lrCsvSet = File.ReadAllLines(fi.FullName).ToList<string>();
                 for (int i = 0; i < lrCsvSet.Count; i++)

@@ -396,9 +396,9 @@ namespace RenbeDex
             {
                 using (Bitmap bmp = new Bitmap(this.Width, this.Height))
                 {
-                    // Take a snapshot of the whole window from the screen (Mono's DrawToBitmap paints
-                    // no child controls) and put it on the clipboard
-                    using (Graphics g = Graphics.FromImage(bmp)) g.CopyFromScreen(this.Location, Point.Empty, bmp.Size);
+                    // Take a snapshot of the whole window from the screen, as far as it is on the screen
+                    // (Mono's DrawToBitmap paints no child controls), and put it on the clipboard
+                    using (Graphics g = Graphics.FromImage(bmp)) g.CopyFromScreen(this.Location, Point.Empty, Rectangle.Intersect(this.Bounds, Screen.FromControl(this).Bounds).Size);
                     // The clipboard gets a copy: under Mono it holds the image itself until pasted.
                     Clipboard.SetImage(new Bitmap(bmp));
                     if (File.Exists("screenGrab.png")) File.Delete("screenGrab.png");

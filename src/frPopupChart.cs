@@ -217,8 +217,9 @@ namespace RenbeDex
                 // name is deleted first.
                 using (Bitmap bmp = new Bitmap(this.Width, this.Height))
                 {
-                    // From the screen: Mono's DrawToBitmap paints no child controls.
-                    using (Graphics g = Graphics.FromImage(bmp)) g.CopyFromScreen(this.Location, Point.Empty, bmp.Size);
+                    // From the screen, as far as the form is on it: Mono's DrawToBitmap paints no
+                    // child controls.
+                    using (Graphics g = Graphics.FromImage(bmp)) g.CopyFromScreen(this.Location, Point.Empty, Rectangle.Intersect(this.Bounds, Screen.FromControl(this).Bounds).Size);
                     // The clipboard gets a copy: under Mono it holds the image itself until pasted.
                     Clipboard.SetImage(new Bitmap(bmp));
                     if (System.IO.File.Exists("screenChartGrab.png")) System.IO.File.Delete("screenChartGrab.png");

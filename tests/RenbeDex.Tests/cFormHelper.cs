@@ -21,13 +21,26 @@ namespace RenbeDex.Tests
         {
             var f = new frMain();
             f.Show();
-            for (int i = 0; i < 600 && !(lsField<cChartDataCollectionScenarios>(f, "gCD") is cChartDataCollectionScenarios cd
-                && cd.Count == cd.ScenCount && ((StatusStrip)f.Controls["ssMain"]).Items["tsslMain"].Text == ""); i++)
+            lsWaitLoaded(f);
+            return f;
+        }
+
+        public static void lsWaitLoaded(frMain f)
+        {
+            lsWait(() => lsField<cChartDataCollectionScenarios>(f, "gCD") is cChartDataCollectionScenarios cd
+                && cd.Count == cd.ScenCount && ((StatusStrip)f.Controls["ssMain"]).Items["tsslMain"].Text == "");
+        }
+
+        /// <summary>
+        /// Runs the message loop until done says so, for up to 12 seconds.
+        /// </summary>
+        public static void lsWait(Func<bool> done)
+        {
+            for (int i = 0; i < 600 && !done(); i++)
             {
                 Application.DoEvents();
                 Thread.Sleep(20);
             }
-            return f;
         }
 
         public static T lsField<T>(Form f, string name)
