@@ -5,19 +5,12 @@ namespace RenbeDex.Tests
 {
     public class cChartPageTests
     {
-        private static cChartDataCollectionScenarios lsLoadSingle()
-        {
-            var cd = new cChartDataCollectionScenarios { ScenAtts = cChartDataHelper.getScenariosToLoad() };
-            cd.Add("single", cChartDataHelper.loadData(cd.ScenList[0]));
-            return cd;
-        }
-
         [Fact]
         public void HarvestPageShowsTheTriadZoneVariantOfEachChart()
         {
             using (new cSampleCopy())
             {
-                var cd = lsLoadSingle();
+                var cd = cSampleCopy.lsLoadSingle();
                 var cc = new cChartCollection();
                 var tlp = cc.getChartsInTableLayoutSample(emWkChartPage.Harvest, cd, "single",
                     new cWkOutputFilterSet(emWkMUs.MUALL, emWkEUs.NDRALL, emTriadZones.EM, emLandbase.NULL, emPNVs.NULL));
@@ -47,7 +40,7 @@ namespace RenbeDex.Tests
         {
             using (new cSampleCopy())
             {
-                var chart = new cChart(emWkChart.agcl_AgeclsByStateT2, lsLoadSingle(), "single",
+                var chart = new cChart(emWkChart.agcl_AgeclsByStateT2, cSampleCopy.lsLoadSingle(), "single",
                     new cWkOutputFilterSet(emWkMUs.CRNLICPHP, emWkEUs.NDRALL, emTriadZones.NULL, emLandbase.NULL, emPNVs.NULL));
                 Assert.Equal(new[] { "NAU", "NAE" }, chart.Series.Select(s => s.Name));
                 Assert.Equal(new[] { "10", "20", "30", "40", "50" }, chart.Series[0].Points.Select(p => p.AxisLabel));

@@ -12,16 +12,9 @@ namespace RenbeDex.Tests
 {
     public class cPopupTests
     {
-        private static cChartDataCollectionScenarios lsLoad()
-        {
-            var cd = new cChartDataCollectionScenarios { ScenAtts = cChartDataHelper.getScenariosToLoad() };
-            cd.Add("single", cChartDataHelper.loadData(cd.ScenList[0]));
-            return cd;
-        }
-
         private static cChart lsNewChart(emWkChart chart)
         {
-            return new cChart(chart, lsLoad(), "single", new cWkOutputFilterSet(emWkMUs.MUALL, emWkEUs.NDRALL, emTriadZones.NULL, emLandbase.NULL, emPNVs.NULL));
+            return new cChart(chart, cSampleCopy.lsLoadSingle(), "single", new cWkOutputFilterSet(emWkMUs.MUALL, emWkEUs.NDRALL, emTriadZones.NULL, emLandbase.NULL, emPNVs.NULL));
         }
 
         /// <summary>
@@ -225,7 +218,7 @@ namespace RenbeDex.Tests
         {
             using (new cSampleCopy())
             {
-                var cd = lsLoad();
+                var cd = cSampleCopy.lsLoadSingle();
                 var c = new cChart(emWkChart.hrv_AreaPartialVsClearcut, cd, "single", new cWkOutputFilterSet(emWkMUs.MUALL, emWkEUs.NDRALL, emTriadZones.NULL, emLandbase.NULL, emPNVs.NULL));
                 using (var f = new frPopupChart(c, cd, "single"))
                 {

@@ -29,6 +29,16 @@ namespace RenbeDex.Tests
             Directory.SetCurrentDirectory(Folder);
         }
 
+        /// <summary>
+        /// The scenarios found in the working directory, with the single-file one loaded.
+        /// </summary>
+        public static cChartDataCollectionScenarios lsLoadSingle()
+        {
+            var cd = new cChartDataCollectionScenarios { ScenAtts = cChartDataHelper.getScenariosToLoad() };
+            cd.Add("single", cChartDataHelper.loadData(cd.ScenList[0]));
+            return cd;
+        }
+
         public void Dispose()
         {
             Directory.SetCurrentDirectory(previous);
