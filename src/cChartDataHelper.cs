@@ -19,8 +19,9 @@ namespace RenbeDex
         /// </summary>
         public static Dictionary<emLoadScenType, List<cChartDataScenarioLoadAtts>> getScenariosToLoad()
         {
+            // The lowered copy only builds scenario names: the files are listed, and opened, as spelled.
             string s0 = Directory.GetCurrentDirectory().ToLower();
-            string[] arrCsvFN = System.IO.Directory.GetFiles(s0, "*.csv", SearchOption.AllDirectories);
+            string[] arrCsvFN = System.IO.Directory.GetFiles(Directory.GetCurrentDirectory(), "*.csv", SearchOption.AllDirectories);
             Dictionary<emLoadScenType, List<cChartDataScenarioLoadAtts>> dictScens = new Dictionary<emLoadScenType, List<cChartDataScenarioLoadAtts>>()
             {
                 { emLoadScenType.SingleCsv, new List<cChartDataScenarioLoadAtts>() },
@@ -45,10 +46,11 @@ namespace RenbeDex
             // file; otherwise it is silently left out.
             foreach (string csvPath in arrCsvFN.Where<string>(x => x.ToLower().Contains(sep + fnRegSet[0])))
             {
-                string s2 = csvPath.ToLower().Replace("_east.csv", "_cent.csv");
-                string s3 = csvPath.ToLower().Replace("_east.csv", "_west.csv");
+                // Siblings are found among the listed files without case, and kept as spelled there.
+                string s2 = arrCsvFN.FirstOrDefault(x => x.ToLower() == csvPath.ToLower().Replace("_east.csv", "_cent.csv"));
+                string s3 = arrCsvFN.FirstOrDefault(x => x.ToLower() == csvPath.ToLower().Replace("_east.csv", "_west.csv"));
 
-                if (System.IO.File.Exists(s2) && System.IO.File.Exists(s3))
+                if (s2 != null && s3 != null)
                 {
 
                     string s4 = csvPath.ToLower().Replace(s0 + sep, "").Replace(sep + fnRegSet[0], "");
@@ -62,9 +64,9 @@ namespace RenbeDex
             // set is listed under its folder name.
             foreach (string csvPath in arrCsvFN.Where<string>(x => x.ToLower().Contains(sep + fnOwnSet[0])))
             {
-                string s2 = csvPath.ToLower().Replace("_crn.csv", "_prv.csv");
+                string s2 = arrCsvFN.FirstOrDefault(x => x.ToLower() == csvPath.ToLower().Replace("_crn.csv", "_prv.csv"));
 
-                if (System.IO.File.Exists(s2))
+                if (s2 != null)
                 {
                     string s4 = csvPath.ToLower().Replace(s0 + sep, "").Replace(sep + fnOwnSet[0], "");
                     dictScens[emLoadScenType.OwnerMergeCsvBy2].Add(new cChartDataScenarioLoadAtts(s4, emLoadScenType.OwnerMergeCsvBy2, new List<string> { csvPath, s2 }));

@@ -112,7 +112,7 @@ namespace RenbeDex.Tests
             using (var sample = new cSampleCopy())
             {
                 // The owner set fails to load, so its node stays as the tree first showed it.
-                File.WriteAllText(Path.Combine(sample.Folder, "owner", "daldevelgraphics_crn.csv"), "\"Output\",\"Description\",PeriodX\n");
+                File.WriteAllText(Path.Combine(sample.Folder, "owner", "daldevelGraphics_crn.csv"), "\"Output\",\"Description\",PeriodX\n");
                 List<string> messages = cFormHelper.lsAnswer();
                 using (var f = new frMain())
                 {
@@ -133,7 +133,7 @@ namespace RenbeDex.Tests
             using (frMain f = cFormHelper.lsStart())
             {
                 var before = cFormHelper.lsField<cChartDataCollectionScenarios>(f, "gCD");
-                string csv = Path.Combine(sample.Folder, "single", "daldevelgraphics.csv");
+                string csv = Path.Combine(sample.Folder, "single", "daldevelGraphics.csv");
                 File.WriteAllText(csv, File.ReadAllText(csv).Replace("\"ogsvSbyMUgmt(CRNLICPHP)\",\"_Th2) sample\",10,", "\"ogsvSbyMUgmt(CRNLICPHP)\",\"_Th2) sample\",500,"));
                 File.SetLastWriteTime(csv, DateTime.Now.AddMinutes(1));
 

@@ -9,20 +9,21 @@ namespace RenbeDex.Tests
 {
     /// <summary>
     /// A copy of the sample model output of stubs/sample in a new folder, made the working
-    /// directory as the program expects when it starts; the folder goes on Dispose.
+    /// directory as the program expects when it starts; the folder goes on Dispose. The folder and
+    /// the files are spelled with capitals, as the model may write them.
     /// </summary>
     public sealed class cSampleCopy : IDisposable
     {
         private readonly string previous = Directory.GetCurrentDirectory();
 
-        public string Folder { get; } = Path.Combine(Path.GetTempPath(), "renbedex" + Guid.NewGuid().ToString("N"));
+        public string Folder { get; } = Path.Combine(Path.GetTempPath(), "RenbeDex" + Guid.NewGuid().ToString("N"));
 
         public cSampleCopy()
         {
             string sample = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "sample");
             foreach (string f in Directory.GetFiles(sample, "*.csv", SearchOption.AllDirectories))
             {
-                string copy = Path.Combine(Folder, f.Substring(sample.Length + 1));
+                string copy = Path.Combine(Folder, f.Substring(sample.Length + 1).Replace("daldevelgraphics", "daldevelGraphics"));
                 Directory.CreateDirectory(Path.GetDirectoryName(copy));
                 File.Copy(f, copy);
             }
