@@ -35,13 +35,12 @@ namespace RenbeDex
         /// </summary>
         public string GetCsv(int i) { if (i < CsvPaths.Count) return CsvPaths[i].FullName; else return ""; }
         /// <summary>
-        /// True as soon as any one given file matches any loaded file by full path and last write
-        /// time; an empty list on either side gives false.
+        /// True only when every given file matches a loaded file by full path and last write time;
+        /// an empty list on either side gives false.
         /// </summary>
         public bool HasSameInputCsvFiles(List<FileInfo> csvPaths)
         {
-            foreach (FileInfo know in csvPaths) foreach (FileInfo test in this.CsvPaths) if (know.FullName == test.FullName && know.LastWriteTime == test.LastWriteTime) return true;
-            return false;
+            return csvPaths.Count > 0 && csvPaths.All(know => this.CsvPaths.Any(test => know.FullName == test.FullName && know.LastWriteTime == test.LastWriteTime));
         }
     }
 }

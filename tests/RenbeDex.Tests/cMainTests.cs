@@ -133,17 +133,20 @@ namespace RenbeDex.Tests
             using (frMain f = cFormHelper.lsStart())
             {
                 var before = cFormHelper.lsField<cChartDataCollectionScenarios>(f, "gCD");
-                string csv = Path.Combine(sample.Folder, "single", "daldevelGraphics.csv");
-                File.WriteAllText(csv, File.ReadAllText(csv).Replace("\"ogsvSbyMUgmt(CRNLICPHP)\",\"_Th2) sample\",10,", "\"ogsvSbyMUgmt(CRNLICPHP)\",\"_Th2) sample\",500,"));
+                // One file of the regional set changes; the other two stay as they were.
+                string csv = Path.Combine(sample.Folder, "regional", "daldevelGraphics_east.csv");
+                File.WriteAllText(csv, File.ReadAllText(csv).Replace("\"oMooseHaFLBCrnSwd(NDRALL)\",\"_Th1) sample\",10,", "\"oMooseHaFLBCrnSwd(NDRALL)\",\"_Th1) sample\",110,"));
                 File.SetLastWriteTime(csv, DateTime.Now.AddMinutes(1));
 
                 cFormHelper.lsClick(f, "tsbnRefreshData");
                 cFormHelper.lsWaitLoaded(f);
 
                 var after = cFormHelper.lsField<cChartDataCollectionScenarios>(f, "gCD");
-                Assert.Same(before["regional"], after["regional"]);
-                Assert.NotSame(before["single"], after["single"]);
-                Assert.Equal(500 + 5, lsChart(f, emWkChart.hrv_GrowingStockBySpecies).Series[0].Points[0].YValues[0]);
+                Assert.Same(before["owner"], after["owner"]);
+                Assert.NotSame(before["regional"], after["regional"]);
+                lsTree(f).SelectedNode = lsTree(f).Nodes["regional"];
+                lsChoose(f, "tscbWkChartPage", "Wildlife");
+                Assert.Equal(110 + 20 + 30, lsChart(f, emWkChart.wld_Moose).Series.Single().Points[0].YValues[0]);
             }
         }
 
