@@ -64,10 +64,10 @@ namespace RenbeDex
                 for (int i = 0; i <= gChart.Series[0].Points.Count; ++i)
                 {
                     // In C#, (-1) % 2 is -1, so i = 0 adds no label. i = 1 adds label "0" over
-                    // -0.01..1.99, i = 3 adds "2" over 1.99..3.99, and so on, so every other
-                    // period gets a label centred on it.
+                    // -1..1, i = 3 adds "2" over 1..3, and so on: cChart puts period p at X = p,
+                    // so every other period gets a label centred on it.
                     if ((i - 1) % 2 == 0)
-                        gChart.ChartAreas[0].AxisX.CustomLabels.Add(i - 1.01, i + .99,
+                        gChart.ChartAreas[0].AxisX.CustomLabels.Add(i - 2, i,
                             string.Format("{0}", i - 1), 0, LabelMarkStyle.None);
 
                 }

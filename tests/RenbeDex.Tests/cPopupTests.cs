@@ -34,11 +34,14 @@ namespace RenbeDex.Tests
         {
             using (var sample = new cSampleCopy())
             {
-                typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(lsNewChart(emWkChart.hrv_AreaPartialVsClearcut), new object[] { EventArgs.Empty });
+                typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(lsNewChart(emWkChart.hrv_GrowingStockBySpecies), new object[] { EventArgs.Empty });
                 Application.DoEvents();
                 frPopupChart f = Application.OpenForms.OfType<frPopupChart>().Single();
                 Assert.Equal("DALDEVEL Graphics | Scenario: single | Filters: MU[MUALL]", f.Text);
                 Assert.Equal("Time (5-Year Periods)", lsChart(f).ChartAreas[0].AxisX.Title);
+                // The chart starts at period 0: the label "0" is centred on its first point.
+                CustomLabel zero = lsChart(f).ChartAreas[0].AxisX.CustomLabels.First(l => l.Text == "0");
+                Assert.Equal(lsChart(f).Series[0].Points[0].XValue, (zero.FromPosition + zero.ToPosition) / 2);
                 Clipboard.Clear();
                 cFormHelper.lsClick(f, "tsbnScreenShotToClipboard");
                 Assert.True(Clipboard.ContainsImage());
