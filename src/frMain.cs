@@ -115,15 +115,17 @@ namespace RenbeDex
                 {
                     try
                     {
-                        // Run the data load for each scenario in a new task
-                        await Task.Run(() =>
-                        {
-                            gCD.Add(scen.ScenName, cChartDataHelper.loadData(scen));
-                        });
+                        // Run the data load for each scenario in a new task; the result is added
+                        // here, on the window's thread, which also reads gCD.
+                        gCD.Add(scen.ScenName, await Task.Run(() => cChartDataHelper.loadData(scen)));
                     }
                     catch (Exception ex)
                     {
                         MessageBox.Show(ex.Message);
+                        // Clear the load status and keep the toolbar on, so a refresh can try again.
+                        tsMain.Enabled = true;
+                        UpdateMainStatusBar("", false, -1);
+                        ssMain.Items["tsslMain"].Text = "";
                         return false;
                     }
                 }
@@ -149,6 +151,14 @@ namespace RenbeDex
                     // Check the treeview node for the new data
                     gCD.treeviewEnable(scen.ScenName);
                 }
+            }
+
+            // With no scenario found the chart view was never loaded: it says so, and the
+            // toolbar stays on for a refresh.
+            if (cnt == 0)
+            {
+                lsLoadChartDataView();
+                tsMain.Enabled = true;
             }
 
             // Clear the progress bar
@@ -1749,7 +1759,7 @@ namespace RenbeDex
             tscbFilterLandbase.Visible = true;
             tscbFilterLandbase.Enabled = true;
             tscbFilterLandbase.Items.AddRange(cWkOuputFilterLib.Landbase().ToArray());
-            tscbFilterLandbase.Text = emLandbase.FLB.ToString();
+            tscbFilterLandbase.Text = emLandbase.NULL.ToString();
             tsMain.Items.Add(tscbFilterLandbase);
 
             // Add a separator

@@ -127,6 +127,28 @@ namespace RenbeDex.Tests
         }
 
         [Fact]
+        public void AFirstScenarioThatFailsLeavesTheToolbarOnForARefresh()
+        {
+            using (var sample = new cSampleCopy())
+            {
+                string csv = Path.Combine(sample.Folder, "single", "daldevelGraphics.csv");
+                string good = File.ReadAllText(csv);
+                File.WriteAllText(csv, "\"Output\",\"Description\",PeriodX\n");
+                List<string> messages = cFormHelper.lsAnswer();
+                using (var f = new frMain())
+                {
+                    f.Show();
+                    cFormHelper.lsWait(() => messages.Count > 0 && lsStatus(f, "tsslMain") == "");
+                    Assert.True(lsBar(f).Enabled);
+                    File.WriteAllText(csv, good);
+                    cFormHelper.lsClick(f, "tsbnRefreshData");
+                    cFormHelper.lsWaitLoaded(f);
+                    Assert.Equal(3, cFormHelper.lsField<cChartDataCollectionScenarios>(f, "gCD").Count);
+                }
+            }
+        }
+
+        [Fact]
         public void RefreshReadsAChangedScenarioAgainAndKeepsTheOthers()
         {
             using (var sample = new cSampleCopy())
