@@ -196,7 +196,8 @@ namespace RenbeDex
         {
             if (OutBase.AggOutputWeight != emWkOutputBase.NULL)
             {
-                if (ParentChtDataColl.ContainsKey(OutBase.AggOutputWeight.ToString() + (ThemeCode == "" ? "" : "(" + ThemeCode + ")")))
+                if (ParentChtDataColl.ContainsKey(OutBase.AggOutputWeight.ToString() + (ThemeCode == "" ? "" : "(" + ThemeCode + ")"))
+                    && ParentChtDataColl.ContainsKey(OutBase.AggOutputWeight.ToString() + (ThemeCode == "" ? "" : "(" + aggThemeCode + ")")))
                 {
                     var x = ParentChtDataColl[OutBase.AggOutputWeight.ToString() + (ThemeCode == "" ? "" : "(" + aggThemeCode + ")")].Data;
                     var y = ParentChtDataColl[OutBase.AggOutputWeight.ToString() + (ThemeCode == "" ? "" : "(" + ThemeCode + ")")].Data;

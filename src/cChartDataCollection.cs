@@ -56,7 +56,7 @@ namespace RenbeDex
             return cData;
         }
         /// <summary>
-        /// Convert an output into a tab delimited string
+        /// Convert an output into a delimited string
         /// </summary>
         /// <param name="outputName">The output to convert</param>
         /// <param name="iDelim">The delimiter between each value</param>
@@ -65,7 +65,7 @@ namespace RenbeDex
             string cKey = outputName;
             string oString = "";
             //use custom Linq methods
-            if (this.ContainsKey(cKey)) oString = string.Join("\t", (from d in this[cKey].Data select d.ToString(numFormat)));
+            if (this.ContainsKey(cKey)) oString = string.Join(iDelim, (from d in this[cKey].Data select d.ToString(numFormat)));
 
             return oString;
         }
@@ -77,7 +77,7 @@ namespace RenbeDex
             string cKey = eo.ToString() + "(" + mu.ToString() + ")";
             string oString = "";
             //use custom Linq methods
-            if (this.ContainsKey(cKey)) oString = string.Join("\t", (from d in this[cKey].Data select d.ToString(numFormat)));
+            if (this.ContainsKey(cKey)) oString = string.Join(iDelim, (from d in this[cKey].Data select d.ToString(numFormat)));
 
             return oString;
         }
@@ -143,8 +143,7 @@ namespace RenbeDex
             return cData;
         }
         /// <summary>
-        /// Sums the listed series the same way, but running totals are built only while the last
-        /// name in the list is being added.
+        /// Sums the listed series the same way, then turns the sum into running totals.
         /// </summary>
         public List<double> convertOutputDataToCumulativeAsListOfDouble(List<string> ol) {
             string cKey = "";
@@ -159,19 +158,15 @@ namespace RenbeDex
                         }
                         else {
                             cData[i] += this[cKey].Data[i];
-                            // Comparing with ol.Last() by value means a name repeated earlier in
-                            // the list also triggers accumulation.
-                            if (i > 0 && o == ol.Last()) {
-                                cData[i] += cData[i - 1];
-                            }
                         }
                     }
                 }
             }
+            for (int i = 1; i < cData.Count; i++) cData[i] += cData[i - 1];
             return cData;
         }
         /// <summary>
-        /// Sum of the named series as one tab-separated line. Nothing matched gives an empty
+        /// Sum of the named series as one line split by iDelim. Nothing matched gives an empty
         /// string.
         /// </summary>
         public string convertOutputDataToDelimitedString(List<string> ol, string iDelim, string numFormat = "#0.000") {
@@ -179,7 +174,7 @@ namespace RenbeDex
             string oString = "";
             if (ods.Count > 0) {
                 //use Linq methods
-                oString = string.Join("\t", (from d in ods select d.ToString(numFormat)));
+                oString = string.Join(iDelim, (from d in ods select d.ToString(numFormat)));
             }
 
             return oString;
@@ -202,7 +197,7 @@ namespace RenbeDex
                 }
             }
             string oString = "";
-            if (cData.Count > 0) oString = string.Join("\t", (from d in cData select d.ToString(numFormat)));
+            if (cData.Count > 0) oString = string.Join(iDelim, (from d in cData select d.ToString(numFormat)));
 
             return oString;
         }
@@ -254,7 +249,7 @@ namespace RenbeDex
                     }
                 }
             }
-            string oString = string.Join("\t", (from d in cDataR select d.ToString(numFormat)));
+            string oString = string.Join(iDelim, (from d in cDataR select d.ToString(numFormat)));
 
             return oString;
         }
@@ -375,22 +370,22 @@ namespace RenbeDex
         }
         /// <summary>
         /// Joins landbase (period 0, with unit labels) and harvest for three species groups at
-        /// periods 1 and 8, row by row, under a fixed header.
+        /// periods 1 and 8, unit by unit, under a fixed header.
         /// </summary>
         public string CustomDataCopyWlbHrvGroup() {
             var wlb = this.CustomDataCopyWlb(0, true).Split('\n').ToList();
-            var hvspbfp1 = this.CustomDataCopyHarvest(emSpeciesGroupCodes.SPBF, 1, false).Split('\n').ToList();
-            var hvspbfp8 = this.CustomDataCopyHarvest(emSpeciesGroupCodes.SPBF, 8, false).Split('\n').ToList();
-            var hvsp1 = this.CustomDataCopyHarvest(emSpeciesGroupCodes.S, 1, false).Split('\n').ToList();
-            var hvsp8 = this.CustomDataCopyHarvest(emSpeciesGroupCodes.S, 8, false).Split('\n').ToList();
-            var hvhp1 = this.CustomDataCopyHarvest(emSpeciesGroupCodes.H, 1, false).Split('\n').ToList();
-            var hvhp8 = this.CustomDataCopyHarvest(emSpeciesGroupCodes.H, 8, false).Split('\n').ToList();
+            var hvspbfp1 = this.CustomDataCopyHarvest(emSpeciesGroupCodes.SPBF, 1, true).Split('\n').ToList();
+            var hvspbfp8 = this.CustomDataCopyHarvest(emSpeciesGroupCodes.SPBF, 8, true).Split('\n').ToList();
+            var hvsp1 = this.CustomDataCopyHarvest(emSpeciesGroupCodes.S, 1, true).Split('\n').ToList();
+            var hvsp8 = this.CustomDataCopyHarvest(emSpeciesGroupCodes.S, 8, true).Split('\n').ToList();
+            var hvhp1 = this.CustomDataCopyHarvest(emSpeciesGroupCodes.H, 1, true).Split('\n').ToList();
+            var hvhp8 = this.CustomDataCopyHarvest(emSpeciesGroupCodes.H, 8, true).Split('\n').ToList();
             string oString = "MU\tWlb\tspbf-p1\tspbf-p8\ts-p1\ts-p8\th-p1\th-p8";
-            // Rows are matched by position. Each harvest list must have at least as many rows as
-            // the landbase list, and a unit present in one list but missing in another shifts the
-            // rows.
+            // Rows are matched by unit: a unit that a harvest list lacks gets an empty cell there.
+            Func<List<string>, string, string> hv = (rows, mu) => rows.Where(r => r.StartsWith(mu + "\t")).Select(r => r.Substring(mu.Length + 1)).FirstOrDefault() ?? "";
             for (int i = 0; i < wlb.Count; i++) {
-                oString += (oString == "" ? "" : "\n") + wlb[i] + "\t" + hvspbfp1[i] + "\t" + hvspbfp8[i] + "\t" + hvsp1[i] + "\t" + hvsp8[i] + "\t" + hvhp1[i] + "\t" + hvhp8[i];
+                string mu = wlb[i].Split('\t')[0];
+                oString += (oString == "" ? "" : "\n") + wlb[i] + "\t" + hv(hvspbfp1, mu) + "\t" + hv(hvspbfp8, mu) + "\t" + hv(hvsp1, mu) + "\t" + hv(hvsp8, mu) + "\t" + hv(hvhp1, mu) + "\t" + hv(hvhp8, mu);
             }
             return oString;
         }

@@ -40,15 +40,15 @@ namespace RenbeDex
                 if (!(checkeckedScenariosOnly) || (treeViewOfScenarios_IsNodeChecked(scenDataNames[j])))  // if the checbox is marked on the scenario treeview
                 {
                     scenData = this[scenDataNames[j]];
-                    // The newline depends on the index, not on whether a row was written, so if
-                    // the first scenario is skipped the table starts with an empty line.
-                    retVal += (j > 0 ? "\n" : "");
+                    // The first row written, whichever scenario it is, starts the table and the header.
+                    bool firstRow = (retVal == "");
+                    retVal += (firstRow ? "" : "\n");
                     // The Index column is the scenario's position among all keys, so skipped
                     // scenarios leave gaps in it.
                     retVal += scenDataNames[j] + "\t" + j.ToString();
 
                     // Add the Data variables to the output
-                    retHeader += (j > 0 ? "" : "\t\tSFHarvest20yrAvg(000's gmt/yr)");
+                    retHeader += (firstRow ? "\t\tSFHarvest20yrAvg(000's gmt/yr)" : "");
                     conversionFactor = 1000.0;
                     dfn = cWkOutputBaseLib.dict[emWkOutputBase.oacHVvSPBFbyMUsf].Name + fnSuffix;
                     // A missing output writes 0 rather than leaving the cell blank, so missing
@@ -58,7 +58,7 @@ namespace RenbeDex
                     // and 1500 becomes "002" after rounding.
                     retVal += "\t\t" + (val / conversionFactor).ToString(fmt);
                     
-                    retHeader += (j > 0 ? "" : "\tSFHarvest20+yrAvg(000's gmt/yr)");
+                    retHeader += (firstRow ? "\tSFHarvest20+yrAvg(000's gmt/yr)" : "");
                     conversionFactor = 1000.0;
                     dfn = cWkOutputBaseLib.dict[emWkOutputBase.oacHVvSPBFbyMUsf].Name + fnSuffix;
                     // Uses the same output as the column above, averaged over range 5 to 20
@@ -66,13 +66,13 @@ namespace RenbeDex
                     val = (scenData.ContainsKey(dfn) ? scenData[dfn].dataRngAvg(5, 20) : 0);
                     retVal += "\t" + (val / conversionFactor).ToString(fmt);
 
-                    retHeader += (j > 0 ? "" : "\t\tHwHarvest20yrAvg(000's gmt/yr)");
+                    retHeader += (firstRow ? "\t\tHwHarvest20yrAvg(000's gmt/yr)" : "");
                     conversionFactor = 1000.0;
                     dfn = cWkOutputBaseLib.dict[emWkOutputBase.oacHVvHbyMUsf].Name + fnSuffix;
                     val = (scenData.ContainsKey(dfn) ? scenData[dfn].dataRngAvg(1, 4) : 0);
                     retVal += "\t\t" + (val / conversionFactor).ToString(fmt);
 
-                    retHeader += (j > 0 ? "" : "\t\tAvarageMature(000's ha)");
+                    retHeader += (firstRow ? "\t\tAvarageMature(000's ha)" : "");
                     conversionFactor = 1000.0;
                     // Mature area uses the fixed "(NDRALL)" suffix, not the chosen management
                     // unit, so this column is the same whatever mu is selected.
@@ -80,21 +80,21 @@ namespace RenbeDex
                     val = (scenData.ContainsKey(dfn) ? scenData[dfn].dataRngAvg(0, 20) : 0);
                     retVal += "\t\t" + (val / conversionFactor).ToString(fmt);
 
-                    retHeader += (j > 0 ? "" : "\t\tNetCarbonRemovals(000's Kg)");
+                    retHeader += (firstRow ? "\t\tNetCarbonRemovals(000's Kg)" : "");
                     conversionFactor = 1000.0;
                     dfn = cWkOutputBaseLib.dict[emWkOutputBase.oATMTotalcbyMU].Name + fnSuffix;
                     // Sums the whole data series instead of averaging a range.
                     val = (scenData.ContainsKey(dfn) ? scenData[dfn].Data.Sum() : 0);
                     retVal += "\t\t" + (val / conversionFactor).ToString(fmt);
 
-                    retHeader += (j > 0 ? "" : "\t\tHPFEstab20yrAvg(ha/yr)");
+                    retHeader += (firstRow ? "\t\tHPFEstab20yrAvg(ha/yr)" : "");
                     // No scaling, so the value is shown in plain units, unlike the other columns.
                     conversionFactor = 1.0;
                     dfn = cWkOutputBaseLib.dict[emWkOutputBase.oHpfIniRxAllByMusf].Name + fnSuffix;
                     val = (scenData.ContainsKey(dfn) ? scenData[dfn].dataRngAvg(1, 4) : 0);
                     retVal += "\t\t" + (val / conversionFactor).ToString(fmt);
 
-                    retHeader += (j > 0 ? "" : "\t\tAvgMngtCostsEM($/yr)");
+                    retHeader += (firstRow ? "\t\tAvgMngtCostsEM($/yr)" : "");
                     conversionFactor = 1000.0;
                     var emt = new List<emWkOutputBase>
                     {
@@ -124,7 +124,7 @@ namespace RenbeDex
                     val = scenData.convertOutputDataAsRngAvg(emt, mu.ToString(), 1, 20);
                     retVal += "\t\t" + (val / conversionFactor).ToString(fmt);
 
-                    retHeader += (j > 0 ? "" : "\tAvgMngtCostsHF($/yr)");
+                    retHeader += (firstRow ? "\tAvgMngtCostsHF($/yr)" : "");
                     conversionFactor = 1000.0;
                     var emh = new List<emWkOutputBase>
                     {

@@ -97,9 +97,8 @@ namespace RenbeDex
         public double cYvalues20yrAvg(int lowerRng, int upperRng)
         {
             double s = cYvalues20yrSum(lowerRng, upperRng);
-            // A sum of zero or less returns 0.0 instead of an average, so negative series always
-            // average to zero.
-            if (s > 0.0)
+            // A negative sum, such as a carbon flux, averages to a negative value.
+            if (s != 0.0)
                 return (s / (upperRng - lowerRng + 1));
             else
                 return 0.0;

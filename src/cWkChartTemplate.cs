@@ -52,7 +52,7 @@ namespace RenbeDex
         public cWkChartSeriesTemplate Clone()
         {
             var tx = new cWkChartSeriesTemplate(this.Output, this.seriesType, this.SeriesColor, (int)this.FillPattern, (int)this.LinePattern, this.LegendText, this.ScaleFactor);
-            tx.IgnorePeriod0Value = this.IgnorePeriod0Value; tx.ActiveSeriesData = this.ActiveSeriesData; return tx;
+            tx.IgnorePeriod0Value = this.IgnorePeriod0Value; tx.LineWt = this.LineWt; tx.ActiveSeriesData = this.ActiveSeriesData; return tx;
         }
         /// <summary>
         /// Only a positive stored type overrides, so the enum's zero member can never be chosen per

@@ -462,12 +462,12 @@ namespace RenbeDex
                             , new cWkChartSeriesTemplate(emWkOutputBase.oEarFLB, ColorTranslator.FromHtml("#FBFBFB"), "Ear")}));
 
             // Percentage layout with one decimal place ("#0.0"). Mto and Old share one colour, and
-            // Lat is told apart by its dashed line.
+            // Old is told apart by its dashed line.
             oOut.Add(new cWkChartTemplate(emWkChart.ebm_DevSerClsTargets, SeriesChartType.Line, "EBM Dev/Ser Class Target Indicators (%)", "Percent Area(%)", "%", "#0.0", 1, false, false, true
                         , true, true, false, -1, null, new List<cWkChartSeriesTemplate> { new cWkChartSeriesTemplate(emWkOutputBase.oEsyPFLB, ColorTranslator.FromHtml("#E69232"), "")
                             , new cWkChartSeriesTemplate(emWkOutputBase.oMtoPFLB, ColorTranslator.FromHtml("#087024"), "")
-                            , new cWkChartSeriesTemplate(emWkOutputBase.oOldPFLB, ColorTranslator.FromHtml("#087024"), "")
-                            , new cWkChartSeriesTemplate(emWkOutputBase.oLatPFLB, ColorTranslator.FromHtml("#8B0C8E"), ChartDashStyle.Dash, "")}));
+                            , new cWkChartSeriesTemplate(emWkOutputBase.oOldPFLB, ColorTranslator.FromHtml("#087024"), ChartDashStyle.Dash, "")
+                            , new cWkChartSeriesTemplate(emWkOutputBase.oLatPFLB, ColorTranslator.FromHtml("#8B0C8E"), "")}));
 
 
             

@@ -115,7 +115,7 @@ namespace RenbeDex
         {
             string strOut = "";
             int charCnt = 0;
-            string strIn = this.Description.Replace("  ", "").Replace("  ", " ").Replace("  ", " ").Replace("  ", " ");
+            string strIn = this.Description.Replace("  ", " ").Replace("  ", " ").Replace("  ", " ").Replace("  ", " ");
 
             foreach (char tmpChar in strIn)
             {

@@ -75,8 +75,8 @@ namespace RenbeDex
         }
 
         /// <summary>
-        /// Same pattern as oDevlopmentClass with seral classes; the label text is shared with
-        /// development class, and only the description prefix "SerCls" tells them apart.
+        /// Same pattern as oDevlopmentClass with seral classes, labelled as seral classes ("SerCls"
+        /// in the legend).
         /// </summary>
         static List<cWkOutputBase> oSeralClass(Boolean buildEnum = false)
         {
@@ -84,7 +84,7 @@ namespace RenbeDex
 
             String wkName = "";
             String format = "o[sc][lb][tz]";
-            String label = "Ecosystem Indicator - Development Class";
+            String label = "Ecosystem Indicator - Seral Class";
             String unit = "(ha)";
 
             List<String> dcList = new List<String>() { "Ear", "Mid", "Lat", "LatP" };

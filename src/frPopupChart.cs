@@ -560,10 +560,10 @@ namespace RenbeDex
                     foreach (System.Windows.Forms.DataVisualization.Charting.Series cs in gChart.Series)
                     {
                         // Each chart series gets the SeriesColor of the first input series whose
-                        // active data has the same name.
+                        // active data has the same name; a series with none keeps its colour.
                         cs.Color = gChart.gChartInputs.WkChart.Series
                             .Where(x => x.ActiveSeriesData != null && x.ActiveSeriesData.Name == cs.Name)
-                            .FirstOrDefault().SeriesColor;
+                            .FirstOrDefault()?.SeriesColor ?? cs.Color;
                     }
                 };
                 d.DropDownItems.Add(btn);
@@ -586,10 +586,11 @@ namespace RenbeDex
                         }
                     }
                     // When transparency is on, the transparent version of the chosen palette is
-                    // used as custom colours under Palette None, so the alpha 220 look is kept.
+                    // used as custom colours under Palette None, so the alpha 220 look is kept;
+                    // the chosen palette comes back when transparency is turned off.
                     if (((ToolStripButton)tsMain.Items["tsbnEnableTrans"]).Checked)
                     {
-                        gChart.PreviousPalette = gChart.Palette;
+                        gChart.PreviousPalette = opt;
                         gChart.Palette = ChartColorPalette.None;
                         gChart.PaletteCustomColors = cChart.ColorPalettesTransparent[opt];
                     }
@@ -948,6 +949,7 @@ namespace RenbeDex
             // Shown modally over ctrl, and centred on it because of the start position set above.
             DialogResult result = inputBox.ShowDialog(ctrl);
             input = textBox.Text;
+            inputBox.Dispose();
             return result;
         }
         #endregion

@@ -53,7 +53,9 @@ namespace RenbeDex.Tests
                 Assert.Contains("\nowner\t2\t", all);
                 lsCheck(f, "owner");
                 string checkd = lsCopy(f, "CustomDataCopy_ScenSumTable_withHdr_checked");
-                Assert.Contains("\nowner\t2\t", checkd);
+                // The first scenario is left out: the header still names every column, and the rows follow it.
+                Assert.StartsWith("Scenario Name\tIndex\t\tSFHarvest20yrAvg(000's gmt/yr)\t", checkd);
+                Assert.Contains("AvgMngtCostsHF($/yr)\nowner\t2\t", checkd);
                 Assert.DoesNotContain("single\t0", checkd);
             }
         }
@@ -61,7 +63,7 @@ namespace RenbeDex.Tests
         [Fact]
         public void LandbaseAndHarvestByMuTables()
         {
-            using (new cSampleCopy())
+            using (var sample = new cSampleCopy())
             using (frMain f = cFormHelper.lsStart())
             {
                 string wlb = lsCopy(f, "CustomDataCopy_WLB_Hrv");
@@ -69,6 +71,16 @@ namespace RenbeDex.Tests
                 Assert.StartsWith("4000\n2000\n2000\n", lsCopy(f, "CustomDataCopy__Wlb_p0"));
                 Assert.StartsWith("2516\n1008\n1508\n", lsCopy(f, "CustomDataCopy_SPBFbyMU_p8"));
                 Assert.StartsWith("6002\n4001\n2001\n", lsCopy(f, "CustomDataCopy_HbyMU_p1"));
+
+                // INDW loses its hardwood harvest: its units get empty hardwood cells, the others keep their own rows.
+                string csv = Path.Combine(sample.Folder, "single", "daldevelGraphics.csv");
+                File.WriteAllLines(csv, File.ReadAllLines(csv).Where(l => !l.Contains("vHbyMUsf(INDW)")));
+                File.SetLastWriteTime(csv, System.DateTime.Now.AddMinutes(1));
+                cFormHelper.lsClick(f, "tsbnRefreshData");
+                cFormHelper.lsWaitLoaded(f);
+                wlb = lsCopy(f, "CustomDataCopy_WLB_Hrv");
+                Assert.Contains("\nMUALL\t4000\t2502\t2516\t10502\t10516\t4001\t4008\n", wlb);
+                Assert.EndsWith("\nINDW\t2000\t1501\t1508\t3501\t3508\t\t", wlb);
             }
         }
 
@@ -95,14 +107,17 @@ namespace RenbeDex.Tests
         }
 
         [Fact]
-        public void WithNoScenarioLoadedAnEntrySaysSo()
+        public void WithNoScenarioFoundTheStartAndAnEntrySaySo()
         {
             using (var sample = new cSampleCopy())
             {
                 Directory.SetCurrentDirectory(Directory.CreateDirectory(Path.Combine(sample.Folder, "empty")).FullName);
+                var messages = cFormHelper.lsAnswer();
                 using (frMain f = cFormHelper.lsStart())
                 {
-                    var messages = cFormHelper.lsAnswer();
+                    Assert.Equal("DALDEVEL Woodstock Graphics: Error: No 'daldevelGraphics.csv' Files Found to Load.", messages.Single());
+                    Assert.True(f.Controls["tsMain"].Enabled);
+                    messages = cFormHelper.lsAnswer();
                     cFormHelper.lsClick(f, "CustomDataCopy_WLB_Hrv");
                     Assert.Equal("DALDEVEL Woodstock Graphics: No Scenario Data Found to Copy", messages.Single());
                 }
