@@ -66,7 +66,7 @@ namespace RenbeDex
             {
                 // Each enum value that appears in the name overwrites the last, so when several
                 // match, the last one in enum order wins.
-                if (NameBase.ToString().Contains("t" + tz.ToString()))
+                if (NameBase.Contains("t" + tz.ToString()))
                     TriadZoneCode = tz;
             }
 
@@ -74,7 +74,7 @@ namespace RenbeDex
             LandbaseCode = emLandbase.NULL;
             foreach (emLandbase lb in Enum.GetValues(typeof(emLandbase)))
             {
-                if (NameBase.ToString().Contains(lb.ToString()))
+                if (NameBase.Contains(lb.ToString()))
                     LandbaseCode = lb;
             }
 
@@ -82,7 +82,7 @@ namespace RenbeDex
             PnvCode = emPNVs.NULL;
             foreach (emPNVs pv in Enum.GetValues(typeof(emPNVs)))
             {
-                if (NameBase.ToString().Contains(pv.ToString()))
+                if (NameBase.Contains(pv.ToString()))
                     PnvCode = pv;
             }
 
@@ -199,9 +199,9 @@ namespace RenbeDex
                 if (ParentChtDataColl.ContainsKey(OutBase.AggOutputWeight.ToString() + (ThemeCode == "" ? "" : "(" + ThemeCode + ")"))
                     && ParentChtDataColl.ContainsKey(OutBase.AggOutputWeight.ToString() + (ThemeCode == "" ? "" : "(" + aggThemeCode + ")")))
                 {
-                    var x = ParentChtDataColl[OutBase.AggOutputWeight.ToString() + (ThemeCode == "" ? "" : "(" + aggThemeCode + ")")].Data;
-                    var y = ParentChtDataColl[OutBase.AggOutputWeight.ToString() + (ThemeCode == "" ? "" : "(" + ThemeCode + ")")].Data;
-                    return y.Zip(x, (xx, yy) => (yy <= 0 ? 0 : xx / yy)).Zip(data, (xy, yy) => xy * yy).ToList();
+                    var aggWeight = ParentChtDataColl[OutBase.AggOutputWeight.ToString() + (ThemeCode == "" ? "" : "(" + aggThemeCode + ")")].Data;
+                    var ownWeight = ParentChtDataColl[OutBase.AggOutputWeight.ToString() + (ThemeCode == "" ? "" : "(" + ThemeCode + ")")].Data;
+                    return ownWeight.Zip(aggWeight, (own, agg) => (agg <= 0 ? 0 : own / agg)).Zip(data, (share, value) => share * value).ToList();
                 }
                 else
                 {

@@ -28,7 +28,7 @@ namespace RenbeDex
             List<string> scenDataNames = this.Keys.ToList<string>();
             cChartDataCollection scenData = this[scenDataNames[0]];
 
-            if ((bool)allOutputsBool)
+            if (allOutputsBool)
             {
                 retHeader += "Scenario Name\tIndex";
             };
@@ -154,7 +154,7 @@ namespace RenbeDex
                 }
             }
 
-            if ((bool)allOutputsBool)
+            if (allOutputsBool)
             {
                 retFooter += "\nCreated: " + DateTime.Now.ToString();
                 retFooter += "\nManagement Unit: " + mu.ToString();

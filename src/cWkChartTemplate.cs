@@ -119,7 +119,7 @@ namespace RenbeDex
         {
             // Series is read without a null check, so a template built with a null series list
             // cannot be cloned.
-            var ts = new cWkChartTemplate(this.eName, this.ChtType, this.ChartTitle, this.YAxisTitle, this.Units, this.UnitsFormat, this.ScaleFactor, this.IgnorePeriod0Value, this.AllowMuFilter, this.AllowEuFilter, this.AllowTriadZoneFilter, this.AllowLandbaseFilter, this.AllowPnvFilter, this.PutSeriesOnXaxis, (this.XaxisGroups == null ? null : this.XaxisGroups.Select(x => x).ToList()), this.Series.Select(s => s.Clone()).ToList());
+            var ts = new cWkChartTemplate(this.eName, this.ChtType, this.ChartTitle, this.YAxisTitle, this.Units, this.UnitsFormat, this.ScaleFactor, this.IgnorePeriod0Value, this.AllowMuFilter, this.AllowEuFilter, this.AllowTriadZoneFilter, this.AllowLandbaseFilter, this.AllowPnvFilter, this.PutSeriesOnXaxis, (this.XaxisGroups == null ? null : this.XaxisGroups.ToList()), this.Series.Select(s => s.Clone()).ToList());
             if (iFilterSeriesList != null) ts.Series = ts.Series.Where(s => iFilterSeriesList.Contains(s.Output)).ToList();
             return ts;
         }

@@ -1,4 +1,3 @@
-using RenbeDex;
 using System.Collections.Generic;
 using System.Linq;
 
@@ -385,8 +384,7 @@ namespace RenbeDex {
             enumNames.AppendLine("");
             enumNames.AppendLine(Tabin + "#endregion " + classIdentifier);
 
-            string output = enumNames.ToString();
-            return output;
+            return enumNames.ToString();
 
         }
     }
@@ -566,8 +564,7 @@ namespace RenbeDex {
             enumNames.AppendLine("");
             enumNames.AppendLine(Tabin + "#endregion " + classIdentifier);
 
-            string output = enumNames.ToString();
-            return output;
+            return enumNames.ToString();
 
         }
     }

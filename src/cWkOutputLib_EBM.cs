@@ -420,8 +420,7 @@ namespace RenbeDex
             sb.AppendLine($"{indent}#endregion {eng}");
 #endregion
 
-            String returnStr = sb.ToString();
-            return returnStr;
+            return sb.ToString();
         }
     }
 }

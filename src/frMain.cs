@@ -100,7 +100,7 @@ namespace RenbeDex
                     + (scen.ScenType == emLoadScenType.RegionalMergeCsvBy3 ? "[merg:east,cent,west]" : "")
                     + (scen.ScenType == emLoadScenType.OwnerMergeCsvBy2 ? "[merg:crn,prv]" : "")
                     + "...";
-                UpdateMainStatusBar(desc, true, (int)(((float)i/(float)cnt)*100f));
+                UpdateMainStatusBar(desc, true, (int)((float)i / cnt * 100f));
 
                 // Check if scenario data already exists in the previous dataset
                 if (reloadData
