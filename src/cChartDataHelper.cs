@@ -20,7 +20,7 @@ namespace RenbeDex
         public static Dictionary<emLoadScenType, List<cChartDataScenarioLoadAtts>> getScenariosToLoad()
         {
             // The lowered copy only builds scenario names: the files are listed, and opened, as spelled.
-            string s0 = Directory.GetCurrentDirectory().ToLower();
+            string baseDir = Directory.GetCurrentDirectory().ToLower();
             string[] arrCsvFN = System.IO.Directory.GetFiles(Directory.GetCurrentDirectory(), "*.csv", SearchOption.AllDirectories);
             Dictionary<emLoadScenType, List<cChartDataScenarioLoadAtts>> dictScens = new Dictionary<emLoadScenType, List<cChartDataScenarioLoadAtts>>()
             {
@@ -36,8 +36,8 @@ namespace RenbeDex
             // Check for single csv vs. dual or triple sets
             foreach (string csvPath in arrCsvFN.Where<string>(x => x.ToLower().Contains(sep + fileName)))
             {
-                string s4 = csvPath.ToLower().Replace(s0 + sep, "").Replace(sep + fileName, "").Replace(fileName, "root");
-                dictScens[emLoadScenType.SingleCsv].Add(new cChartDataScenarioLoadAtts(s4, emLoadScenType.SingleCsv, csvPath));
+                string scenName = csvPath.ToLower().Replace(baseDir + sep, "").Replace(sep + fileName, "").Replace(fileName, "root");
+                dictScens[emLoadScenType.SingleCsv].Add(new cChartDataScenarioLoadAtts(scenName, emLoadScenType.SingleCsv, csvPath));
             }
 
             // Produce a list of scenario names and files to read
@@ -47,14 +47,14 @@ namespace RenbeDex
             foreach (string csvPath in arrCsvFN.Where<string>(x => x.ToLower().Contains(sep + fnRegSet[0])))
             {
                 // Siblings are found among the listed files without case, and kept as spelled there.
-                string s2 = arrCsvFN.FirstOrDefault(x => x.ToLower() == csvPath.ToLower().Replace("_east.csv", "_cent.csv"));
-                string s3 = arrCsvFN.FirstOrDefault(x => x.ToLower() == csvPath.ToLower().Replace("_east.csv", "_west.csv"));
+                string centPath = arrCsvFN.FirstOrDefault(x => x.ToLower() == csvPath.ToLower().Replace("_east.csv", "_cent.csv"));
+                string westPath = arrCsvFN.FirstOrDefault(x => x.ToLower() == csvPath.ToLower().Replace("_east.csv", "_west.csv"));
 
-                if (s2 != null && s3 != null)
+                if (centPath != null && westPath != null)
                 {
 
-                    string s4 = csvPath.ToLower().Replace(s0 + sep, "").Replace(sep + fnRegSet[0], "");
-                    dictScens[emLoadScenType.RegionalMergeCsvBy3].Add(new cChartDataScenarioLoadAtts(s4, emLoadScenType.RegionalMergeCsvBy3, new List<string> { csvPath, s2, s3 }));
+                    string scenName = csvPath.ToLower().Replace(baseDir + sep, "").Replace(sep + fnRegSet[0], "");
+                    dictScens[emLoadScenType.RegionalMergeCsvBy3].Add(new cChartDataScenarioLoadAtts(scenName, emLoadScenType.RegionalMergeCsvBy3, new List<string> { csvPath, centPath, westPath }));
                 }
             }
 
@@ -64,12 +64,12 @@ namespace RenbeDex
             // set is listed under its folder name.
             foreach (string csvPath in arrCsvFN.Where<string>(x => x.ToLower().Contains(sep + fnOwnSet[0])))
             {
-                string s2 = arrCsvFN.FirstOrDefault(x => x.ToLower() == csvPath.ToLower().Replace("_crn.csv", "_prv.csv"));
+                string prvPath = arrCsvFN.FirstOrDefault(x => x.ToLower() == csvPath.ToLower().Replace("_crn.csv", "_prv.csv"));
 
-                if (s2 != null)
+                if (prvPath != null)
                 {
-                    string s4 = csvPath.ToLower().Replace(s0 + sep, "").Replace(sep + fnOwnSet[0], "");
-                    dictScens[emLoadScenType.OwnerMergeCsvBy2].Add(new cChartDataScenarioLoadAtts(s4, emLoadScenType.OwnerMergeCsvBy2, new List<string> { csvPath, s2 }));
+                    string scenName = csvPath.ToLower().Replace(baseDir + sep, "").Replace(sep + fnOwnSet[0], "");
+                    dictScens[emLoadScenType.OwnerMergeCsvBy2].Add(new cChartDataScenarioLoadAtts(scenName, emLoadScenType.OwnerMergeCsvBy2, new List<string> { csvPath, prvPath }));
                 }
             }
 
@@ -84,15 +84,9 @@ namespace RenbeDex
         public static cChartDataCollection loadData(cChartDataScenarioLoadAtts cLoadAtts)
         {
             cChartDataCollection retChartData = new cChartDataCollection(cLoadAtts);
-            string gCsv0Path = cLoadAtts.GetCsv(0);
-            string gCsv1Path = cLoadAtts.GetCsv(1);
-            string gCsv2Path = cLoadAtts.GetCsv(2);
 
             int start = -1;
             int end = -1;
-
-            bool isRegMerg = cLoadAtts.isRegMerg; // Declare as boolean, pull it out of the scenAtts so we do not need to look it up for each record. [Performance]
-            bool isOwnMerg = cLoadAtts.isOwnMerg; // Declare as boolean, pull it out of the scenAtts so we do not need to look it up for each record. [Performance]
 
             // The observed EU and MU theme lists are rebuilt on every load.
             cLoadAtts.Th1EuObs = new List<string>();
@@ -100,9 +94,6 @@ namespace RenbeDex
 
             foreach (FileInfo fi in cLoadAtts.CsvPaths)
             {
-                // The Owner and Regional merge nomenclature is hardcoded here.
-                string TZName = isRegMerg ? fi.Name.Substring(fi.Name.Length - 8, 4).ToLower() : "";
-                string OwnName = isOwnMerg ? fi.Name.Substring(fi.Name.Length - 7, 3).ToLower() : "";
                 List<string> usedNames = new List<string>();
                 // FileInfo reads the write time only when first asked: record it as the file is read,
                 // so a refresh can tell a changed file from this one.
@@ -111,19 +102,19 @@ namespace RenbeDex
                 List<string> lrCsvSet = File.ReadAllLines(fi.FullName).ToList<string>();
                 for (int i = 0; i < lrCsvSet.Count; i++)
                 {
-                    string s1 = lrCsvSet[i].Trim();
+                    string line = lrCsvSet[i].Trim();
                     // The header row sets the period range from the third field and the last
                     // field.
-                    if (s1.StartsWith("\"Output\""))
+                    if (line.StartsWith("\"Output\""))
                     {
-                        string[] sa = s1.Split(',');
-                        start = int.Parse(sa[2].Replace("Period", ""));
-                        end = int.Parse(sa[sa.Length - 1].Replace("Period", ""));  // Use array length so we don't read the "flow" in row header when there are multiple flow groups in the csv
+                        string[] headerFields = line.Split(',');
+                        start = int.Parse(headerFields[2].Replace("Period", ""));
+                        end = int.Parse(headerFields[headerFields.Length - 1].Replace("Period", ""));  // Use array length so we don't read the "flow" in row header when there are multiple flow groups in the csv
                     }
                     else
-                    if (s1.Length > 0 && !s1.StartsWith(";"))
+                    if (line.Length > 0 && !line.StartsWith(";"))
                     {
-                        cChartData newMember = new cChartData(retChartData, s1);
+                        cChartData newMember = new cChartData(retChartData, line);
                         // MU-theme rows are kept only for base MUs; parent totals come from
                         // buildMuTotals. A code that is not a base MU maps to NULL, so MUdict must
                         // hold a NULL entry.

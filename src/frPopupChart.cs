@@ -22,7 +22,7 @@ namespace RenbeDex
         private string gWkScenario = "";
 
         /// <summary>
-        /// Builds the toolbar and status strip first: line 149 looks up the status label
+        /// Builds the toolbar and status strip first: the constructor looks up the status label
         /// "tsslActiveScenarioName" by name, and that label exists only after lsInitStatusStrip has
         /// run. The chart is placed in its panel last, after its titles and axes are styled.
         /// </summary>
